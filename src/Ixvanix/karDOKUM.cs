@@ -1,10 +1,1724 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Ixvanix
 {
     public partial class karDOKUM : Form
     {
+        // rodzaje dokumentów: symbol i nazwa (kolejność jak w cmbdokument)
+        static private readonly string[,] Rodzaje = { { "FV", "Faktura VAT" }, { "PRO", "Faktura pro forma" }, { "KOR", "Faktura korygująca" } };
+
+        // kolumny kartoteki: nazwa w zapytaniu i nagłówek
+        static private readonly string[,] KolumnyKar = { { "symbol", "Dokument" }, { "numer", "Numer" }, { "data", "Data wyst." }, { "kon_nazwa", "Kontrahent" },
+            { "netto", "Netto" }, { "vat", "VAT" }, { "brutto", "Brutto" }, { "zaplacono", "Zapłacono" }, { "dozaplaty", "Do zapłaty" }, { "termin", "Termin płatności" } };
+
+        // zapytanie kartoteki; wszystkie pola szablonów Kartoteka (FunRapPrg) z aliasem d
+        private const string KartotekaSql = "SELECT d.dok_id, d.symbol, d.numer, d.data, d.kon_nazwa, d.netto, d.vat, d.brutto, d.zaplacono, " +
+            "d.brutto - d.zaplacono AS dozaplaty, d.termin, CAST(julianday(d.termin) - julianday(date('now', 'localtime')) AS int) AS doterminu, " +
+            "d.datasp, d.podstawa, d.wydane, d.kon_adres, d.kon_kodpocz, d.kon_miasto, d.kon_nip, d.plat_forma, d.plat_dni, d.plat_termin, d.uwagi, d.notatki " +
+            "FROM infak_dokumenty d WHERE d.rej_id = ";
+
+        private ParametryKartoteki parkar;
+        private long dok_biezacy;
+        private DataTable tabKar = new DataTable();
+        private string filtrOpis = "(brak)";
+        private readonly List<long> schowek = new List<long>();
+        private bool wczytywanie;
+        private bool zmiana;
+
+        public karDOKUM()
+        {
+            InitializeComponent();
+            cmbznak.DropDownItemClicked += new ToolStripItemClickedEventHandler(cmbznak_DropDownItemClicked);
+            for (int i = 0; i < Rodzaje.GetLength(0); i++)
+                cmbdokument.Items.Add(Rodzaje[i, 1]);
+            colPozJm.Items.AddRange("szt.", "kg", "m", "m2", "l", "godz.", "usł.", "kpl.");
+            colPozStVAT.Items.AddRange("23", "8", "5", "0", "zw", "np", "oo");
+            foreach (DataGridViewColumn kol in new DataGridViewColumn[] { colPozIlosc, colPozCenanet, colPozCenabr, colPozNetto, colPozVAT, colPozBrutto })
+                kol.ValueType = typeof(decimal);
+            gridKorekta.ReadOnly = true;
+            tblPozycje.TabPages.Remove(tabKorekta);
+        }
+
+        //-----------------------------------------
+        // start, baza danych, zamknięcie okna
+        private void karDOKUM_Load(object sender, EventArgs e)
+        {
+            if (ParProg.OknoProgramu == "maksymalny")
+                WindowState = FormWindowState.Maximized;
+            else if (ParProg.OknoStartSzer > 0 && ParProg.OknoStartWys > 0)
+            {
+                StartPosition = FormStartPosition.Manual;
+                Bounds = new Rectangle(ParProg.OknoStartX, ParProg.OknoStartY, ParProg.OknoStartSzer, ParProg.OknoStartWys);
+            }
+            statMenu.Visible = ParProg.WidokStatusLinia;
+            string plik = FunReg.KeyRead(ParProg.KluczBazy, "Ostatnia", "");
+            if (plik.Length == 0 || !File.Exists(plik))
+            {
+                plik = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Application.ProductName, ParProg.PlikBazy);
+                if (!File.Exists(plik))
+                    FunBaza.Utworz(plik);
+            }
+            BazaOtworz(plik);
+        }
+
+        private void karDOKUM_Shown(object sender, EventArgs e)
+        {
+            WygladOdczyt();
+        }
+
+        private void karDOKUM_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            Rectangle okno = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+            FunReg.ProgKeySave("Okno start X", okno.X.ToString());
+            FunReg.ProgKeySave("Okno start Y", okno.Y.ToString());
+            FunReg.ProgKeySave("Okno start szerkosc", okno.Width.ToString());
+            FunReg.ProgKeySave("Okno start wysokosc", okno.Height.ToString());
+        }
+
+        // otwiera plik bazy, zapamiętuje go jako ostatnio używany i wczytuje okno od nowa
+        internal bool BazaOtworz(string par_plik)
+        {
+            if (!FunBaza.Otworz(par_plik))
+            {
+                MessageBox.Show("Nie można otworzyć bazy danych:\n" + par_plik, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            FunReg.KeySave(ParProg.KluczBazy, "Ostatnia", par_plik);
+            statText.Text = "Baza danych: " + par_plik;
+            schowek.Clear();
+            RejestryWczytaj();
+            SlownikiWczytaj();
+            DokumentNowy();
+            return true;
+        }
+
+        private void butKarZamknij_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        //-----------------------------------------
+        // kartoteka: rejestry (lata wystawienia), lista, filtr, sortowanie
+        private void RejestryWczytaj()
+        {
+            List<int> lata = new List<int> { DateTime.Today.Year };
+            foreach (DataRow wiersz in FunBaza.ExecuteTable("SELECT DISTINCT rej_id FROM infak_dokumenty").Rows)
+                if (!lata.Contains(Convert.ToInt32(wiersz[0])))
+                    lata.Add(Convert.ToInt32(wiersz[0]));
+            lata.Sort();
+            lata.Reverse();
+            cmbrejestr.Items.Clear();
+            foreach (int rok in lata)
+                cmbrejestr.Items.Add(rok.ToString());
+            cmbrejestr.SelectedItem = DateTime.Today.Year.ToString();
+        }
+
+        private void RejestrUstaw(int par_rok, long par_dok_id)
+        {
+            if (!cmbrejestr.Items.Contains(par_rok.ToString()))
+                RejestryWczytaj();
+            dok_biezacy = par_dok_id;
+            if (cmbrejestr.Text == par_rok.ToString())
+                KartotekaWczytaj();
+            else
+                cmbrejestr.SelectedItem = par_rok.ToString();
+        }
+
+        private void cmbrejestr_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cmbrejestr.SelectedIndex < 0)
+                return;
+            parkar.rej_id = Convert.ToInt32(cmbrejestr.Text);
+            parkar.rej_nazwa = "Rejestr " + cmbrejestr.Text;
+            KartotekaWczytaj();
+        }
+
+        // wczytuje dokumenty rejestru (najnowsze na górze), zostawia bieżący dok_biezacy
+        private void KartotekaWczytaj()
+        {
+            long dok_id = dok_biezacy;
+            tabKar = FunBaza.ExecuteTable(KartotekaSql + "? ORDER BY d.data DESC, d.dok_id DESC", parkar.rej_id);
+            bool pierwszy = gridKar.Columns.Count == 0;
+            gridKar.DataSource = tabKar;
+            if (pierwszy)
+            {
+                foreach (DataGridViewColumn kol in gridKar.Columns)
+                {
+                    kol.Visible = false;
+                    kol.SortMode = DataGridViewColumnSortMode.Programmatic;
+                }
+                for (int i = 0; i < KolumnyKar.GetLength(0); i++)
+                {
+                    DataGridViewColumn kol = gridKar.Columns[KolumnyKar[i, 0]];
+                    kol.HeaderText = KolumnyKar[i, 1];
+                    kol.Visible = true;
+                    if (tabKar.Columns[kol.Name].DataType != typeof(string) && tabKar.Columns[kol.Name].DataType != typeof(DateTime))
+                    {
+                        kol.DefaultCellStyle.Format = "N2";
+                        kol.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    }
+                    else if (tabKar.Columns[kol.Name].DataType == typeof(DateTime))
+                        kol.DefaultCellStyle.Format = "d";
+                }
+                cmbfiltr.Items.Clear();
+                for (int i = 0; i < KolumnyKar.GetLength(0); i++)
+                    cmbfiltr.Items.Add(KolumnyKar[i, 1]);
+                cmbfiltr.SelectedIndex = 3;
+                WygladKolumny();
+            }
+            KartotekaFiltruj();
+            KartotekaWybierz(dok_id);
+        }
+
+        private void KartotekaWybierz(long par_dok_id)
+        {
+            dok_biezacy = 0;
+            foreach (DataGridViewRow wiersz in gridKar.Rows)
+                if (Convert.ToInt64(wiersz.Cells["dok_id"].Value) == par_dok_id)
+                {
+                    gridKar.ClearSelection();
+                    gridKar.CurrentCell = wiersz.Cells["numer"];
+                    wiersz.Selected = true;
+                }
+            if (gridKar.CurrentRow != null)
+                dok_biezacy = Convert.ToInt64(gridKar.CurrentRow.Cells["dok_id"].Value);
+        }
+
+        private void cmbznak_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            cmbznak.Text = e.ClickedItem == zmbznakrowna ? "=" : "~";
+        }
+
+        private void cmbfiltr_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            txtfiltr.Focus();
+        }
+
+        private void butfiltruj_Click(object sender, EventArgs e)
+        {
+            KartotekaFiltruj();
+        }
+
+        private void txtfiltr_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                e.SuppressKeyPress = true;
+                KartotekaFiltruj();
+            }
+        }
+
+        // filtr kartoteki: "=" zaczyna się od tekstu, "~" zawiera tekst; pusty tekst pokazuje wszystko
+        private void KartotekaFiltruj()
+        {
+            int kolumna = cmbfiltr.SelectedIndex < 0 ? 0 : cmbfiltr.SelectedIndex;
+            filtrOpis = Filtruj(tabKar.DefaultView, KolumnyKar[kolumna, 0], cmbznak.Text, txtfiltr.Text);
+            if (filtrOpis.Length > 0)
+                filtrOpis = KolumnyKar[kolumna, 1] + " " + filtrOpis;
+            else
+                filtrOpis = "(brak)";
+        }
+
+        // ustawia RowFilter widoku; zwraca opis filtra albo "" bez filtra
+        static private string Filtruj(DataView widok, string par_kolumna, string par_znak, string par_tekst)
+        {
+            if (par_tekst.Trim().Length == 0)
+            {
+                widok.RowFilter = "";
+                return "";
+            }
+            string wzor = par_tekst.Trim().Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]");
+            wzor = par_znak == "=" ? wzor + "*" : "*" + wzor + "*";
+            widok.RowFilter = "Convert([" + par_kolumna + "], 'System.String') LIKE '" + wzor + "'";
+            return par_znak + " " + par_tekst.Trim();
+        }
+
+        private void gridKar_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            DataGridViewColumn kol = gridKar.Columns[e.ColumnIndex];
+            bool rosnaco = gridKar.SortedColumn != kol || gridKar.SortOrder != SortOrder.Ascending;
+            gridKar.Sort(kol, rosnaco ? ListSortDirection.Ascending : ListSortDirection.Descending);
+        }
+
+        private void gridKar_RowEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            dok_biezacy = Convert.ToInt64(gridKar.Rows[e.RowIndex].Cells["dok_id"].Value);
+        }
+
+        private void gridKar_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                DokumentWczytaj(dok_biezacy, true);
+        }
+
+        private void gridKar_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && !gridKar.Rows[e.RowIndex].Selected)
+            {
+                gridKar.ClearSelection();
+                gridKar.CurrentCell = gridKar.Rows[e.RowIndex].Cells["numer"];
+                gridKar.Rows[e.RowIndex].Selected = true;
+            }
+        }
+
+        // identyfikatory zaznaczonych wierszy kartoteki (od góry)
+        private List<long> Zaznaczone()
+        {
+            List<long> lista = new List<long>();
+            foreach (DataGridViewRow wiersz in gridKar.Rows)
+                if (wiersz.Selected)
+                    lista.Add(Convert.ToInt64(wiersz.Cells["dok_id"].Value));
+            return lista;
+        }
+
+        private void mnuKartoteka_Opening(object sender, CancelEventArgs e)
+        {
+            List<long> zaznaczone = Zaznaczone();
+            bool jeden = zaznaczone.Count == 1;
+            bool sa = zaznaczone.Count > 0;
+            mnuKarFakturuj.Enabled = jeden && Convert.ToString(gridKar.SelectedRows[0].Cells["symbol"].Value) == "PRO";
+            mnuKarZaplacone.Enabled = sa;
+            mnuKarPodglad.Enabled = jeden;
+            mnuKarEdycja.Enabled = jeden;
+            mnuKarUsun.Enabled = sa;
+            mnuKarDrukuj.Enabled = gridKar.Rows.Count > 0;
+            mnuKarKopiuj.Enabled = sa;
+            mnuKarWklej.Enabled = schowek.Count > 0;
+            mnuKarSuma.Enabled = sa;
+        }
+
+        private void mnuKarOdswierz_Click(object sender, EventArgs e)
+        {
+            KartotekaWczytaj();
+        }
+
+        private void mnuKarSuma_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(KartotekaSuma(), "Sumuj", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        // sumy netto, VAT, brutto i do zapłaty zaznaczonych wierszy
+        internal string KartotekaSuma()
+        {
+            decimal netto = 0, vat = 0, brutto = 0, dozaplaty = 0;
+            int liczba = 0;
+            foreach (DataGridViewRow wiersz in gridKar.SelectedRows)
+            {
+                netto += Convert.ToDecimal(wiersz.Cells["netto"].Value);
+                vat += Convert.ToDecimal(wiersz.Cells["vat"].Value);
+                brutto += Convert.ToDecimal(wiersz.Cells["brutto"].Value);
+                dozaplaty += Convert.ToDecimal(wiersz.Cells["dozaplaty"].Value);
+                liczba++;
+            }
+            return "Liczba dokumentów: " + liczba + "\nNetto: " + netto.ToString("N2") + "\nVAT: " + vat.ToString("N2") +
+                   "\nBrutto: " + brutto.ToString("N2") + "\nDo zapłaty: " + dozaplaty.ToString("N2");
+        }
+
+        //-----------------------------------------
+        // wygląd kartoteki w rejestrze: kolumny (szerokość;kolejność) i podziały okna
+        private void mnuKarWyglad_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewColumn kol in gridKar.Columns)
+                FunReg.ProgSubKeySave("Kartoteka", kol.Name, kol.Width + ";" + kol.DisplayIndex);
+            FunReg.ProgSubKeySave("Kartoteka", "Ustaw", "1");
+            ParProg.WygladKartotekaUstaw = true;
+            WygladPodzialZapisz();
+            MessageBox.Show("Wygląd okna został zapamiętany.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void WygladPodzialZapisz()
+        {
+            FunReg.ProgSubKeySave("Kartoteka", "splitKar", splitKar.SplitterDistance.ToString());
+            FunReg.ProgSubKeySave("Kartoteka", "splitDok", splitDok.SplitterDistance.ToString());
+        }
+
+        private void WygladOdczyt()
+        {
+            ParProg.WygladKartotekaUstaw = FunReg.ProgSubKeyRead("Kartoteka", "Ustaw", "0") == "1";
+            if (!ParProg.WygladKartotekaUstaw)
+                return;
+            splitKar.SplitterDistance = Convert.ToInt32(FunReg.ProgSubKeyRead("Kartoteka", "splitKar", splitKar.SplitterDistance.ToString()));
+            splitDok.SplitterDistance = Convert.ToInt32(FunReg.ProgSubKeyRead("Kartoteka", "splitDok", splitDok.SplitterDistance.ToString()));
+            WygladKolumny();
+        }
+
+        private void WygladKolumny()
+        {
+            if (!ParProg.WygladKartotekaUstaw)
+                return;
+            foreach (DataGridViewColumn kol in gridKar.Columns)
+            {
+                string[] wartosc = FunReg.ProgSubKeyRead("Kartoteka", kol.Name, "").Split(';');
+                if (wartosc.Length == 2)
+                {
+                    kol.Width = Convert.ToInt32(wartosc[0]);
+                    kol.DisplayIndex = Convert.ToInt32(wartosc[1]);
+                }
+            }
+        }
+
+        // przesunięty podział zostaje zapamiętany, gdy wygląd okna jest zapamiętany
+        private void splitKar_SplitterMoved(object sender, SplitterEventArgs e)
+        {
+            if (ParProg.WygladKartotekaUstaw)
+                WygladPodzialZapisz();
+        }
+
+        private void splitDok_SplitterMoved(object sender, SplitterEventArgs e)
+        {
+            if (ParProg.WygladKartotekaUstaw)
+                WygladPodzialZapisz();
+        }
+
+        //-----------------------------------------
+        // edytor dokumentu: nowy, podgląd, edycja, usuwanie
+        private void butKarNowy_Click(object sender, EventArgs e)
+        {
+            DokumentNowy();
+        }
+
+        private void mnuKarNowy_Click(object sender, EventArgs e)
+        {
+            DokumentNowy();
+        }
+
+        private void butKarPodglad_Click(object sender, EventArgs e)
+        {
+            DokumentWczytaj(dok_biezacy, false);
+        }
+
+        private void mnuKarPodglad_Click(object sender, EventArgs e)
+        {
+            DokumentWczytaj(dok_biezacy, false);
+        }
+
+        private void butKarEdycja_Click(object sender, EventArgs e)
+        {
+            DokumentWczytaj(dok_biezacy, true);
+        }
+
+        private void mnuKarEdycja_Click(object sender, EventArgs e)
+        {
+            DokumentWczytaj(dok_biezacy, true);
+        }
+
+        private void butKarUsun_Click(object sender, EventArgs e)
+        {
+            DokumentyUsunPytaj();
+        }
+
+        private void mnuKarUsun_Click(object sender, EventArgs e)
+        {
+            DokumentyUsunPytaj();
+        }
+
+        private void DokumentyUsunPytaj()
+        {
+            List<long> zaznaczone = Zaznaczone();
+            if (zaznaczone.Count == 0)
+                return;
+            if (MessageBox.Show("Usunąć zaznaczone dokumenty (" + zaznaczone.Count + ")?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                DokumentyUsun(zaznaczone);
+        }
+
+        // usuwa dokumenty z pozycjami i podsumowaniem VAT
+        internal void DokumentyUsun(List<long> par_dokumenty)
+        {
+            foreach (long dok_id in par_dokumenty)
+            {
+                FunBaza.ExecuteNonQuery("DELETE FROM infak_dokumenty_pozycje WHERE dok_id = ?", dok_id);
+                FunBaza.ExecuteNonQuery("DELETE FROM infak_dokumenty_stopka WHERE dok_id = ?", dok_id);
+                FunBaza.ExecuteNonQuery("DELETE FROM infak_dokumenty WHERE dok_id = ?", dok_id);
+                if (parkar.dok_id == dok_id)
+                    DokumentNowy();
+            }
+            KartotekaWczytaj();
+        }
+
+        // pusty dokument w bieżącym rejestrze
+        internal void DokumentNowy()
+        {
+            wczytywanie = true;
+            DokumentCzysc();
+            parkar.dok_id = 0;
+            parkar.kor_id = 0;
+            parkar.vat_sposob = "netto";
+            txtdata.Value = parkar.rej_id == DateTime.Today.Year || parkar.rej_id == 0 ? DateTime.Today : new DateTime(parkar.rej_id, 12, 31);
+            cmbdokument.SelectedIndex = 0;
+            wczytywanie = false;
+            DokumentRodzaj();
+            DokumentNumeruj();
+            DokumentEdycja(true, "Nowy dokument");
+        }
+
+        private void DokumentCzysc()
+        {
+            foreach (Control kontrolka in new Control[] { txtnumer, txtdatasp, cmbopissp, cmbrodzajsp, txtkon_nazwa, txtkon_nip, txtkon_adres, txtkon_kodpocz, txtkon_miasto,
+                     txtpodstawa, txtwydane, txtuwagi, txtnotatki, txtwystawil, cmbplat_forma, cmbplat_dni, cmbplat_termin, txtzaplacono })
+                kontrolka.Text = "";
+            cbdatasp.Checked = false;
+            cbrodzajsp.Checked = false;
+            cbzaplacono.Checked = false;
+            gridPozycje.Rows.Clear();
+            gridKorekta.Rows.Clear();
+            DokumentSumy();
+        }
+
+        // wczytuje dokument do edycji albo tylko do podglądu
+        internal void DokumentWczytaj(long par_dok_id, bool par_edycja)
+        {
+            DataTable tabela = FunBaza.ExecuteTable("SELECT * FROM infak_dokumenty WHERE dok_id = ?", par_dok_id);
+            if (tabela.Rows.Count == 0)
+                return;
+            DataRow dok = tabela.Rows[0];
+            wczytywanie = true;
+            DokumentCzysc();
+            parkar.dok_id = par_dok_id;
+            parkar.vat_sposob = dok["vat_sposob"].ToString() == "brutto" ? "brutto" : "netto";
+            parkar.kor_id = dok["kor_id"] is DBNull ? 0 : Convert.ToInt64(dok["kor_id"]);
+            for (int i = 0; i < Rodzaje.GetLength(0); i++)
+                if (Rodzaje[i, 0] == dok["symbol"].ToString())
+                    cmbdokument.SelectedIndex = i;
+            DokumentRodzaj();
+            txtnumer.Text = dok["numer"].ToString();
+            txtdata.Value = (DateTime)dok["data"];
+            txtdatasp.Text = dok["datasp"].ToString();
+            cmbopissp.Text = dok["opissp"].ToString();
+            cmbrodzajsp.Text = dok["rodzajsp"].ToString();
+            cbdatasp.Checked = txtdatasp.Text.Length > 0 || cmbopissp.Text.Length > 0;
+            cbrodzajsp.Checked = cmbrodzajsp.Text.Length > 0;
+            txtkon_nazwa.Text = dok["kon_nazwa"].ToString();
+            txtkon_nip.Text = dok["kon_nip"].ToString();
+            txtkon_adres.Text = dok["kon_adres"].ToString();
+            txtkon_kodpocz.Text = dok["kon_kodpocz"].ToString();
+            txtkon_miasto.Text = dok["kon_miasto"].ToString();
+            txtpodstawa.Text = dok["podstawa"].ToString();
+            txtwydane.Text = dok["wydane"].ToString();
+            txtuwagi.Text = dok["uwagi"].ToString();
+            txtnotatki.Text = dok["notatki"].ToString();
+            txtwystawil.Text = dok["wystawil"].ToString();
+            cmbplat_forma.Text = dok["plat_forma"].ToString();
+            cmbplat_dni.Text = dok["plat_dni"].ToString();
+            cmbplat_termin.Text = dok["plat_termin"].ToString();
+            if (parkar.kor_id > 0)
+                cmbkor_numer.SelectedValue = parkar.kor_id;
+            PozycjeWczytaj(gridPozycje, par_dok_id, "-");
+            PozycjeWczytaj(gridKorekta, par_dok_id, "x");
+            DokumentSumy();
+            decimal zaplacono = Convert.ToDecimal(dok["zaplacono"]);
+            cbzaplacono.Checked = zaplacono != 0 && zaplacono == Kwota(txtbrutto.Text);
+            txtzaplacono.Text = zaplacono.ToString("N2");
+            wczytywanie = false;
+            DokumentEdycja(par_edycja, (par_edycja ? "Edycja: " : "Podgląd: ") + parkar.symbol + " " + txtnumer.Text);
+        }
+
+        private void PozycjeWczytaj(DataGridView grid, long par_dok_id, string par_korekta)
+        {
+            foreach (DataRow poz in FunBaza.ExecuteTable("SELECT * FROM infak_dokumenty_pozycje WHERE dok_id = ? AND korekta = ? ORDER BY lp", par_dok_id, par_korekta).Rows)
+            {
+                if (grid == gridPozycje)
+                {
+                    if (!colPozJm.Items.Contains(poz["jm"].ToString()))
+                        colPozJm.Items.Add(poz["jm"].ToString());
+                    if (!colPozStVAT.Items.Contains(poz["stawka"].ToString()))
+                        colPozStVAT.Items.Add(poz["stawka"].ToString());
+                }
+                grid.Rows.Add(poz["lp"], poz["nazwa"], poz["ilosc"], poz["jm"].ToString(), poz["cenanet"], poz["cenabr"], poz["stawka"].ToString(), poz["netto"], poz["vat"], poz["brutto"], false);
+            }
+        }
+
+        // tryb edytora: edycja albo tylko podgląd
+        private void DokumentEdycja(bool par_edycja, string par_opis)
+        {
+            parkar.edycja = par_edycja;
+            zmiana = false;
+            tabDok.Text = par_opis;
+            foreach (Control panel in new Control[] { panDokument, panDatasp, panKontrahent, panPlanosc, panWystawil, txtuwagi, txtnotatki })
+                panel.Enabled = par_edycja;
+            gridPozycje.ReadOnly = !par_edycja;
+            gridPozycje.AllowUserToAddRows = par_edycja;
+            butZapisz.Enabled = par_edycja;
+        }
+
+        private void DokumentZmiana()
+        {
+            if (wczytywanie || zmiana || !parkar.edycja)
+                return;
+            zmiana = true;
+            tabDok.Text = tabDok.Text + " *";
+        }
+
+        private void cmbdokument_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (wczytywanie)
+                return;
+            DokumentRodzaj();
+            DokumentNumeruj();
+        }
+
+        private void txtdata_ValueChanged(object sender, EventArgs e)
+        {
+            if (!wczytywanie && txtdata.Value.Year != NumerRok())
+                DokumentNumeruj();
+            TerminOblicz();
+        }
+
+        private int NumerRok()
+        {
+            string numer = txtnumer.Text;
+            int rok;
+            return int.TryParse(numer.Substring(numer.LastIndexOf('/') + 1), out rok) ? rok : 0;
+        }
+
+        // symbol i nazwa wybranego rodzaju; korekta pokazuje numer korygowanego dokumentu i zakładkę "przed korektą"
+        private void DokumentRodzaj()
+        {
+            int nr = Math.Max(0, cmbdokument.SelectedIndex);
+            parkar.symbol = Rodzaje[nr, 0];
+            parkar.nazwa = Rodzaje[nr, 1];
+            bool korekta = parkar.symbol == "KOR";
+            if (korekta && !cmbkor_numer.Visible)
+                KorektaLista();
+            cmbkor_numer.Visible = korekta;
+            labkor_numer.Visible = korekta;
+            if (korekta && !tblPozycje.TabPages.Contains(tabKorekta))
+                tblPozycje.TabPages.Insert(1, tabKorekta);
+            else if (!korekta)
+            {
+                tblPozycje.TabPages.Remove(tabKorekta);
+                parkar.kor_id = 0;
+            }
+            panKontrahent_Resize(panKontrahent, EventArgs.Empty);
+        }
+
+        // następny wolny numer rodzaju w rejestrze roku daty wystawienia: "nr/rok"
+        private void DokumentNumeruj()
+        {
+            int rok = txtdata.Value.Year;
+            int nr = FunBaza.ExecuteSelectInt("SELECT MAX(nr) FROM infak_dokumenty WHERE rej_id = ? AND symbol = ? AND dok_id <> ?", 0, 0, rok, parkar.symbol, parkar.dok_id) + 1;
+            txtnumer.Text = nr + "/" + rok;
+        }
+
+        private void cbdatasp_CheckedChanged(object sender, EventArgs e)
+        {
+            DatyspPokaz();
+        }
+
+        private void cbrodzajsp_CheckedChanged(object sender, EventArgs e)
+        {
+            DatyspPokaz();
+        }
+
+        private void DatyspPokaz()
+        {
+            txtdatasp.Visible = labdatasp.Visible = cmbopissp.Visible = labopissp.Visible = cbdatasp.Checked;
+            cmbrodzajsp.Visible = labrodzajsp.Visible = cbrodzajsp.Checked;
+            panDatasp.Visible = cbdatasp.Checked || cbrodzajsp.Checked;
+            if (cbdatasp.Checked && !wczytywanie && txtdatasp.Text.Length == 0)
+            {
+                txtdatasp.Text = txtdata.Value.ToShortDateString();
+                cmbopissp.SelectedIndex = 0;
+            }
+            panDatasp_Resize(panDatasp, EventArgs.Empty);
+        }
+
+        //-----------------------------------------
+        // układ paneli edytora (projekt ma szerokość 472)
+        private void panDokument_Resize(object sender, EventArgs e)
+        {
+            int d = panDokument.Width - 472;
+            cbdatasp.Left = 430 + d;
+            cbrodzajsp.Left = 369 + d;
+            txtdata.Left = 267 + d;
+            labdata.Left = txtdata.Left - 3;
+            txtnumer.Width = txtdata.Left - 6 - txtnumer.Left;
+        }
+
+        private void panKontrahent_Resize(object sender, EventArgs e)
+        {
+            int szer = panKontrahent.Width - 2;
+            txtkon_nip.Left = szer - txtkon_nip.Width;
+            labkon_nip.Left = txtkon_nip.Left - 3;
+            txtkon_nazwa.Width = txtkon_nip.Left - 6;
+            txtkon_adres.Width = szer - txtkon_adres.Left;
+            txtwydane.Left = szer * 276 / 470;
+            txtwydane.Width = szer - txtwydane.Left;
+            labwydane.Left = txtwydane.Left - 3;
+            txtpodstawa.Left = cmbkor_numer.Visible ? cmbkor_numer.Right + 6 : 0;
+            txtpodstawa.Width = txtwydane.Left - 6 - txtpodstawa.Left;
+            labpodstawa.Left = Math.Max(0, txtpodstawa.Left - 3);
+        }
+
+        private void panPlanosc_Resize(object sender, EventArgs e)
+        {
+            int d = panPlanosc.Width - 472;
+            txtzaplacono.Left = 379 + d;
+            cbzaplacono.Left = 379 + d;
+            cmbplat_termin.Width = 190 + d;
+        }
+
+        private void panWystawil_Resize(object sender, EventArgs e)
+        {
+            int d = panWystawil.Width - 472;
+            txtbrutto.Left = 379 + d;
+            labbrutto.Left = 376 + d;
+            txtvat.Left = 281 + d;
+            labvat.Left = 278 + d;
+            txtnetto.Left = 183 + d;
+            labnetto.Left = 180 + d;
+            txtwystawil.Width = 177 + d;
+        }
+
+        // klik w puste miejsce panelu kończy edycję pozycji
+        private void panDokument_Click(object sender, EventArgs e)
+        {
+            PozycjeZakoncz();
+        }
+
+        private void panPlanosc_Click(object sender, EventArgs e)
+        {
+            PozycjeZakoncz();
+        }
+
+        private void panPrzyciski_Click(object sender, EventArgs e)
+        {
+            PozycjeZakoncz();
+        }
+
+        private void PozycjeZakoncz()
+        {
+            gridPozycje.EndEdit();
+            DokumentSumy();
+        }
+
+        private void txtuwagi_TextChanged(object sender, EventArgs e)
+        {
+            DokumentZmiana();
+        }
+
+        private void txtnotatki_TextChanged(object sender, EventArgs e)
+        {
+            DokumentZmiana();
+        }
+
+        //-----------------------------------------
+        // pozycje: wartości z ceny netto albo brutto, liczby porządkowe, menu
+        static internal decimal Kwota(object par_wartosc)
+        {
+            decimal liczba;
+            return decimal.TryParse(Convert.ToString(par_wartosc), out liczba) ? liczba : 0;
+        }
+
+        static internal decimal Zaokraglij(decimal par_kwota)
+        {
+            return Math.Round(par_kwota, 2, MidpointRounding.AwayFromZero);
+        }
+
+        // stawka liczbowa w procentach; stawki opisowe ("zw", "np", "oo") to 0
+        static internal decimal Stawka(string par_stawka)
+        {
+            return Kwota(par_stawka);
+        }
+
+        // wartości wiersza: [cena netto, cena brutto, netto, vat, brutto]
+        static internal decimal[] PozycjaLicz(decimal par_ilosc, decimal par_cena, string par_stawka, string par_vat_sposob)
+        {
+            decimal stawka = Stawka(par_stawka);
+            decimal netto, vat, brutto, cenanet, cenabr;
+            if (par_vat_sposob == "brutto")
+            {
+                cenabr = par_cena;
+                cenanet = Zaokraglij(cenabr * 100 / (100 + stawka));
+                brutto = Zaokraglij(par_ilosc * cenabr);
+                netto = Zaokraglij(brutto * 100 / (100 + stawka));
+                vat = brutto - netto;
+            }
+            else
+            {
+                cenanet = par_cena;
+                cenabr = Zaokraglij(cenanet * (100 + stawka) / 100);
+                netto = Zaokraglij(par_ilosc * cenanet);
+                vat = Zaokraglij(netto * stawka / 100);
+                brutto = netto + vat;
+            }
+            return new decimal[] { cenanet, cenabr, netto, vat, brutto };
+        }
+
+        private void PozycjaPrzelicz(DataGridViewRow wiersz)
+        {
+            if (wiersz.IsNewRow)
+                return;
+            wczytywanie = true;
+            DataGridViewCell cena = parkar.vat_sposob == "brutto" ? wiersz.Cells[colPozCenabr.Index] : wiersz.Cells[colPozCenanet.Index];
+            decimal[] wynik = PozycjaLicz(Kwota(wiersz.Cells[colPozIlosc.Index].Value), Kwota(cena.Value), Convert.ToString(wiersz.Cells[colPozStVAT.Index].Value), parkar.vat_sposob);
+            wiersz.Cells[colPozCenanet.Index].Value = wynik[0];
+            wiersz.Cells[colPozCenabr.Index].Value = wynik[1];
+            wiersz.Cells[colPozNetto.Index].Value = wynik[2];
+            wiersz.Cells[colPozVAT.Index].Value = wynik[3];
+            wiersz.Cells[colPozBrutto.Index].Value = wynik[4];
+            wczytywanie = false;
+        }
+
+        // sumy dokumentu po stawkach VAT (grid pozycji): stawka -> [netto, vat, brutto]
+        static internal SortedDictionary<string, decimal[]> StawkiSumy(DataGridView grid)
+        {
+            SortedDictionary<string, decimal[]> sumy = new SortedDictionary<string, decimal[]>();
+            foreach (DataGridViewRow wiersz in grid.Rows)
+            {
+                if (wiersz.IsNewRow)
+                    continue;
+                string stawka = Convert.ToString(wiersz.Cells[6].Value);
+                if (!sumy.ContainsKey(stawka))
+                    sumy[stawka] = new decimal[3];
+                for (int i = 0; i < 3; i++)
+                    sumy[stawka][i] += Kwota(wiersz.Cells[7 + i].Value);
+            }
+            return sumy;
+        }
+
+        // razem netto, VAT, brutto; korekta: po korekcie minus przed korektą
+        private decimal[] DokumentRazem()
+        {
+            decimal[] razem = new decimal[3];
+            foreach (decimal[] suma in StawkiSumy(gridPozycje).Values)
+                for (int i = 0; i < 3; i++)
+                    razem[i] += suma[i];
+            if (parkar.symbol == "KOR")
+                foreach (decimal[] suma in StawkiSumy(gridKorekta).Values)
+                    for (int i = 0; i < 3; i++)
+                        razem[i] -= suma[i];
+            return razem;
+        }
+
+        private void DokumentSumy()
+        {
+            decimal[] razem = DokumentRazem();
+            txtnetto.Text = razem[0].ToString("N2");
+            txtvat.Text = razem[1].ToString("N2");
+            txtbrutto.Text = razem[2].ToString("N2");
+            if (cbzaplacono.Checked)
+                txtzaplacono.Text = txtbrutto.Text;
+        }
+
+        private void PozycjeNumeruj()
+        {
+            foreach (DataGridViewRow wiersz in gridPozycje.Rows)
+                if (!wiersz.IsNewRow)
+                    wiersz.Cells[colPozLp.Index].Value = wiersz.Index + 1;
+        }
+
+        private void gridPozycje_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (wczytywanie || e.RowIndex < 0)
+                return;
+            if (e.ColumnIndex == colPozCenabr.Index)
+                parkar.vat_sposob = "brutto";
+            else if (e.ColumnIndex == colPozCenanet.Index)
+                parkar.vat_sposob = "netto";
+            DataGridViewRow wiersz = gridPozycje.Rows[e.RowIndex];
+            if (e.ColumnIndex == colPozNazwa.Index && wiersz.Cells[colPozIlosc.Index].Value == null)
+            {
+                // nowa pozycja: 1 szt. w stawce podstawowej
+                wczytywanie = true;
+                wiersz.Cells[colPozIlosc.Index].Value = 1m;
+                wiersz.Cells[colPozJm.Index].Value = colPozJm.Items[0];
+                wiersz.Cells[colPozStVAT.Index].Value = colPozStVAT.Items[0];
+                wczytywanie = false;
+            }
+            if (e.ColumnIndex == colPozCenabr.Index || e.ColumnIndex == colPozCenanet.Index)
+                foreach (DataGridViewRow poz in gridPozycje.Rows)
+                    PozycjaPrzelicz(poz);
+            else
+                PozycjaPrzelicz(wiersz);
+            DokumentSumy();
+            DokumentZmiana();
+        }
+
+        private void gridPozycje_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            // wybór z listy (j.m., stawka) zatwierdzony od razu
+            if (gridPozycje.IsCurrentCellDirty && gridPozycje.CurrentCell is DataGridViewComboBoxCell)
+                gridPozycje.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        private bool KolumnaLiczbowa(int par_kolumna)
+        {
+            return par_kolumna == colPozIlosc.Index || par_kolumna == colPozCenanet.Index || par_kolumna == colPozCenabr.Index;
+        }
+
+        // wartość nie będąca liczbą w kolumnie liczbowej jest odrzucana z opisem w wierszu
+        private void gridPozycje_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            decimal liczba;
+            string tekst = Convert.ToString(e.FormattedValue).Trim();
+            if (KolumnaLiczbowa(e.ColumnIndex) && tekst.Length > 0 && !decimal.TryParse(tekst, out liczba))
+            {
+                gridPozycje.Rows[e.RowIndex].ErrorText = "Kolumna \"" + gridPozycje.Columns[e.ColumnIndex].HeaderText + "\": wpisz liczbę.";
+                statText.Text = gridPozycje.Rows[e.RowIndex].ErrorText;
+                e.Cancel = true;
+            }
+        }
+
+        private void gridPozycje_CellValidated(object sender, DataGridViewCellEventArgs e)
+        {
+            if (gridPozycje.Rows[e.RowIndex].ErrorText.Length > 0)
+            {
+                gridPozycje.Rows[e.RowIndex].ErrorText = "";
+                statText.Text = "Baza danych: " + FunBaza.PlikBazy;
+            }
+        }
+
+        private void gridPozycje_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            // wartość spoza listy albo nieprawidłowa: bez wyjątku, komórka zostaje w edycji
+            e.ThrowException = false;
+            gridPozycje.Rows[e.RowIndex].ErrorText = e.Exception == null ? "" : e.Exception.Message;
+        }
+
+        private void gridPozycje_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyPress -= new KeyPressEventHandler(PozycjaKlawisz);
+            if (KolumnaLiczbowa(gridPozycje.CurrentCell.ColumnIndex))
+                e.Control.KeyPress += new KeyPressEventHandler(PozycjaKlawisz);
+        }
+
+        private void PozycjaKlawisz(object sender, KeyPressEventArgs e)
+        {
+            ZnakLiczby((TextBox)sender, e);
+        }
+
+        // tylko cyfry i jeden separator dziesiętny
+        static internal void ZnakLiczby(TextBox pole, KeyPressEventArgs e)
+        {
+            string separator = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            if (e.KeyChar == '.' || e.KeyChar == ',')
+            {
+                e.KeyChar = separator[0];
+                e.Handled = pole.Text.Replace(pole.SelectedText, "").Contains(separator);
+            }
+            else
+                e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
+        }
+
+        private void gridPozycje_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        {
+            if (!wczytywanie)
+                PozycjeNumeruj();
+        }
+
+        private void gridPozycje_RowLeave(object sender, DataGridViewCellEventArgs e)
+        {
+            DokumentSumy();
+        }
+
+        private void gridPozycje_CellLeave(object sender, DataGridViewCellEventArgs e)
+        {
+            statText.Text = "Baza danych: " + FunBaza.PlikBazy;
+        }
+
+        private void gridPozycje_CellEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            statText.Text = "Pozycja " + (e.RowIndex + 1) + ": " + gridPozycje.Columns[e.ColumnIndex].HeaderText;
+        }
+
+        private void gridPozycje_Leave(object sender, EventArgs e)
+        {
+            PozycjeZakoncz();
+        }
+
+        private void gridPozycje_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (!parkar.edycja)
+                return;
+            if (e.KeyCode == Keys.Insert)
+                mnuPozWstaw_Click(sender, e);
+            else if (e.KeyCode == Keys.Delete && e.Control)
+                mnuPozUsun_Click(sender, e);
+        }
+
+        private void gridPozycje_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            // menu pozycji pod prawym przyciskiem
+            if (e.Button != MouseButtons.Right || e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
+            gridPozycje.CurrentCell = gridPozycje.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            menuPozycje.Show(Cursor.Position);
+        }
+
+        private void menuPozycje_Opening(object sender, CancelEventArgs e)
+        {
+            DataGridViewRow wiersz = gridPozycje.CurrentRow;
+            bool jest = parkar.edycja && wiersz != null && !wiersz.IsNewRow;
+            mnuPozWstaw.Enabled = parkar.edycja;
+            mnuPozUsun.Enabled = jest;
+            mnuPozWyzej.Enabled = jest && wiersz.Index > 0;
+            mnuPozNizej.Enabled = jest && wiersz.Index < gridPozycje.Rows.Count - 2;
+        }
+
+        private void mnuPozWstaw_Click(object sender, EventArgs e)
+        {
+            int nr = gridPozycje.CurrentRow == null ? gridPozycje.Rows.Count - 1 : gridPozycje.CurrentRow.Index;
+            gridPozycje.Rows.Insert(Math.Max(0, nr), 1);
+            PozycjeNumeruj();
+        }
+
+        private void mnuPozUsun_Click(object sender, EventArgs e)
+        {
+            if (gridPozycje.CurrentRow == null || gridPozycje.CurrentRow.IsNewRow)
+                return;
+            gridPozycje.Rows.Remove(gridPozycje.CurrentRow);
+            PozycjeNumeruj();
+            DokumentSumy();
+            DokumentZmiana();
+        }
+
+        private void mnuPozWyzej_Click(object sender, EventArgs e)
+        {
+            PozycjaPrzesun(-1);
+        }
+
+        private void mnuPozNizej_Click(object sender, EventArgs e)
+        {
+            PozycjaPrzesun(1);
+        }
+
+        private void PozycjaPrzesun(int par_o)
+        {
+            DataGridViewRow wiersz = gridPozycje.CurrentRow;
+            int nr = wiersz.Index + par_o;
+            if (wiersz.IsNewRow || nr < 0 || nr >= gridPozycje.Rows.Count - (gridPozycje.AllowUserToAddRows ? 1 : 0))
+                return;
+            int kolumna = gridPozycje.CurrentCell.ColumnIndex;
+            gridPozycje.Rows.Remove(wiersz);
+            gridPozycje.Rows.Insert(nr, wiersz);
+            PozycjeNumeruj();
+            gridPozycje.CurrentCell = wiersz.Cells[kolumna];
+            DokumentZmiana();
+        }
+
+        //-----------------------------------------
+        // płatność
+        private void cmbplat_termin_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            TerminOblicz();
+        }
+
+        private void cmbplat_dni_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            TerminOblicz();
+        }
+
+        private void cmbplat_dni_TextChanged(object sender, EventArgs e)
+        {
+            TerminOblicz();
+        }
+
+        // "[data]" albo wpisana data: termin = data wystawienia + dni
+        private void TerminOblicz()
+        {
+            DateTime data;
+            int dni;
+            if (wczytywanie || (cmbplat_termin.Text != "[data]" && !DateTime.TryParse(cmbplat_termin.Text, out data)))
+                return;
+            int.TryParse(cmbplat_dni.Text, out dni);
+            cmbplat_termin.Text = txtdata.Value.Date.AddDays(dni).ToShortDateString();
+        }
+
+        private void cbzaplacono_CheckedChanged(object sender, EventArgs e)
+        {
+            if (wczytywanie)
+                return;
+            txtzaplacono.Text = cbzaplacono.Checked ? txtbrutto.Text : 0m.ToString("N2");
+        }
+
+        private void txtzaplacono_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            ZnakLiczby(txtzaplacono, e);
+        }
+
+        private void txtzaplacono_Leave(object sender, EventArgs e)
+        {
+            txtzaplacono.Text = Kwota(txtzaplacono.Text).ToString("N2");
+            cbzaplacono.Checked = Kwota(txtzaplacono.Text) == Kwota(txtbrutto.Text) && Kwota(txtbrutto.Text) != 0;
+        }
+
+        //-----------------------------------------
+        // zapis i anulowanie
+        private void butAnuluj_Click(object sender, EventArgs e)
+        {
+            if (zmiana && MessageBox.Show("Porzucić zmiany w dokumencie?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            DokumentNowy();
+        }
+
+        private void butZapisz_Click(object sender, EventArgs e)
+        {
+            string blad = DokumentZapisz();
+            if (blad.Length > 0)
+                MessageBox.Show(blad, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        // zapisuje dokument z pozycjami i podsumowaniem VAT; zwraca opis błędu albo ""
+        internal string DokumentZapisz()
+        {
+            PozycjeZakoncz();
+            if (txtkon_nazwa.Text.Trim().Length == 0)
+                return "Wpisz nazwę kontrahenta.";
+            if (gridPozycje.Rows.Count - (gridPozycje.AllowUserToAddRows ? 1 : 0) == 0)
+                return "Dokument nie ma pozycji.";
+            if (parkar.symbol == "KOR" && parkar.kor_id == 0)
+                return "Wybierz korygowany dokument.";
+            int rok = txtdata.Value.Year;
+            int nr;
+            int.TryParse(txtnumer.Text.Split('/')[0], out nr);
+            decimal[] razem = DokumentRazem();
+            if (parkar.dok_id == 0)
+                parkar.dok_id = FunBaza.ExecuteSelectInt("SELECT MAX(dok_id) FROM infak_dokumenty", 0, 0) + 1;
+            else
+                FunBaza.ExecuteNonQuery("DELETE FROM infak_dokumenty WHERE dok_id = ?", parkar.dok_id);
+            DateTime termin;
+            int dni;
+            object termin_data = DBNull.Value;
+            if (DateTime.TryParse(cmbplat_termin.Text, out termin))
+                termin_data = termin;
+            else if (int.TryParse(cmbplat_dni.Text, out dni))
+                termin_data = txtdata.Value.Date.AddDays(dni);
+            FunBaza.ExecuteNonQuery("INSERT INTO infak_dokumenty (dok_id, rej_id, nr, symbol, nazwa, numer, data, datasp, opissp, rodzajsp, kon_nazwa, kon_nip, kon_adres, " +
+                "kon_kodpocz, kon_miasto, podstawa, wydane, netto, vat, brutto, zaplacono, plat_forma, plat_dni, plat_termin, termin, uwagi, notatki, wystawil, vat_sposob, kor_id) " +
+                "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                parkar.dok_id, rok, nr, parkar.symbol, parkar.nazwa, txtnumer.Text.Trim(), txtdata.Value.Date,
+                cbdatasp.Checked ? txtdatasp.Text : "", cbdatasp.Checked ? cmbopissp.Text : "", cbrodzajsp.Checked ? cmbrodzajsp.Text : "",
+                txtkon_nazwa.Text.Trim(), txtkon_nip.Text, txtkon_adres.Text, txtkon_kodpocz.Text, txtkon_miasto.Text, txtpodstawa.Text, txtwydane.Text,
+                razem[0], razem[1], razem[2], Kwota(txtzaplacono.Text), cmbplat_forma.Text, cmbplat_dni.Text, cmbplat_termin.Text, termin_data,
+                txtuwagi.Text, txtnotatki.Text, txtwystawil.Text, parkar.vat_sposob, parkar.symbol == "KOR" ? (object)parkar.kor_id : DBNull.Value);
+            FunBaza.ExecuteNonQuery("DELETE FROM infak_dokumenty_pozycje WHERE dok_id = ?", parkar.dok_id);
+            FunBaza.ExecuteNonQuery("DELETE FROM infak_dokumenty_stopka WHERE dok_id = ?", parkar.dok_id);
+            PozycjeZapisz(gridPozycje, "-");
+            SortedDictionary<string, decimal[]> stopka = StawkiSumy(gridPozycje);
+            if (parkar.symbol == "KOR")
+            {
+                PozycjeZapisz(gridKorekta, "x");
+                foreach (KeyValuePair<string, decimal[]> przed in StawkiSumy(gridKorekta))
+                {
+                    if (!stopka.ContainsKey(przed.Key))
+                        stopka[przed.Key] = new decimal[3];
+                    for (int i = 0; i < 3; i++)
+                        stopka[przed.Key][i] -= przed.Value[i];
+                }
+            }
+            foreach (KeyValuePair<string, decimal[]> suma in stopka)
+                FunBaza.ExecuteNonQuery("INSERT INTO infak_dokumenty_stopka (dok_id, stawka, netto, vat, brutto) VALUES (?, ?, ?, ?, ?)",
+                    parkar.dok_id, suma.Key, suma.Value[0], suma.Value[1], suma.Value[2]);
+            SlownikiUcz();
+            long dok_id = parkar.dok_id;
+            DokumentWczytaj(dok_id, false);
+            RejestrUstaw(rok, dok_id);
+            return "";
+        }
+
+        private void PozycjeZapisz(DataGridView grid, string par_korekta)
+        {
+            foreach (DataGridViewRow wiersz in grid.Rows)
+            {
+                if (wiersz.IsNewRow)
+                    continue;
+                object[] w = new object[10];
+                for (int i = 0; i < 10; i++)
+                    w[i] = wiersz.Cells[i].Value ?? "";
+                FunBaza.ExecuteNonQuery("INSERT INTO infak_dokumenty_pozycje (dok_id, lp, korekta, nazwa, ilosc, jm, cenanet, cenabr, stawka, netto, vat, brutto) " +
+                    "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", parkar.dok_id, wiersz.Index + 1, par_korekta, w[1].ToString(), Kwota(w[2]), w[3].ToString(),
+                    Kwota(w[4]), Kwota(w[5]), w[6].ToString(), Kwota(w[7]), Kwota(w[8]), Kwota(w[9]));
+            }
+        }
+
+        //-----------------------------------------
+        // korekta: korygowany dokument, pozycje przed korektą i po niej
+        private void KorektaLista()
+        {
+            DataTable lista = FunBaza.ExecuteTable("SELECT dok_id, numer + ' - ' + kon_nazwa AS opis FROM infak_dokumenty WHERE rej_id = ? AND symbol = 'FV' ORDER BY nr", parkar.rej_id);
+            bool stan = wczytywanie;
+            wczytywanie = true;
+            cmbkor_numer.DisplayMember = "opis";
+            cmbkor_numer.ValueMember = "dok_id";
+            cmbkor_numer.DataSource = lista;
+            cmbkor_numer.SelectedIndex = -1;
+            wczytywanie = stan;
+        }
+
+        private void cmbkor_numer_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (wczytywanie || cmbkor_numer.SelectedIndex < 0)
+                return;
+            KorektaWczytaj(Convert.ToInt64(cmbkor_numer.SelectedValue));
+        }
+
+        // nabywca i pozycje korygowanego dokumentu: "przed korektą" tylko do odczytu, "po korekcie" do zmiany
+        internal void KorektaWczytaj(long par_kor_id)
+        {
+            DataTable tabela = FunBaza.ExecuteTable("SELECT * FROM infak_dokumenty WHERE dok_id = ?", par_kor_id);
+            if (tabela.Rows.Count == 0)
+                return;
+            DataRow dok = tabela.Rows[0];
+            wczytywanie = true;
+            parkar.kor_id = par_kor_id;
+            txtkon_nazwa.Text = dok["kon_nazwa"].ToString();
+            txtkon_nip.Text = dok["kon_nip"].ToString();
+            txtkon_adres.Text = dok["kon_adres"].ToString();
+            txtkon_kodpocz.Text = dok["kon_kodpocz"].ToString();
+            txtkon_miasto.Text = dok["kon_miasto"].ToString();
+            parkar.vat_sposob = dok["vat_sposob"].ToString() == "brutto" ? "brutto" : "netto";
+            gridPozycje.Rows.Clear();
+            gridKorekta.Rows.Clear();
+            PozycjeWczytaj(gridPozycje, par_kor_id, "-");
+            PozycjeWczytaj(gridKorekta, par_kor_id, "-");
+            wczytywanie = false;
+            DokumentSumy();
+            DokumentZmiana();
+        }
+
+        private void tabKorekta_Enter(object sender, EventArgs e)
+        {
+            if (gridPozycje.CurrentRow != null && gridPozycje.CurrentRow.Index < gridKorekta.Rows.Count)
+                gridKorekta.CurrentCell = gridKorekta.Rows[gridPozycje.CurrentRow.Index].Cells[colKorNazwa.Index];
+        }
+
+        private void tblPozycje_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tblPozycje.SelectedTab == tabPozycje && gridKorekta.CurrentRow != null && gridKorekta.CurrentRow.Index < gridPozycje.Rows.Count)
+                gridPozycje.CurrentCell = gridPozycje.Rows[gridKorekta.CurrentRow.Index].Cells[colPozNazwa.Index];
+        }
+
+        //-----------------------------------------
+        // fakturowanie pro formy, zapłacone, kopiuj i wklej
+        private void mnuKarFakturuj_Click(object sender, EventArgs e)
+        {
+            DokumentFakturuj(dok_biezacy);
+        }
+
+        // Faktura VAT z pro formy: nabywca, pozycje, płatność; następny numer w rejestrze
+        internal long DokumentFakturuj(long par_pro_id)
+        {
+            long dok_id = DokumentKopiuj(par_pro_id, Rodzaje[0, 0], Rodzaje[0, 1]);
+            RejestrUstaw(DateTime.Today.Year, dok_id);
+            DokumentWczytaj(dok_id, true);
+            return dok_id;
+        }
+
+        private void mnuKarZaplacone_Click(object sender, EventArgs e)
+        {
+            DokumentyZaplacone(Zaznaczone());
+        }
+
+        internal void DokumentyZaplacone(List<long> par_dokumenty)
+        {
+            foreach (long dok_id in par_dokumenty)
+                FunBaza.ExecuteNonQuery("UPDATE infak_dokumenty SET zaplacono = brutto WHERE dok_id = ?", dok_id);
+            KartotekaWczytaj();
+        }
+
+        private void mnuKarKopiuj_Click(object sender, EventArgs e)
+        {
+            schowek.Clear();
+            schowek.AddRange(Zaznaczone());
+        }
+
+        private void mnuKarWklej_Click(object sender, EventArgs e)
+        {
+            long dok_id = 0;
+            foreach (long zrodlo in schowek)
+                dok_id = DokumentKopiuj(zrodlo, null, null);
+            RejestrUstaw(DateTime.Today.Year, dok_id);
+        }
+
+        // kopia dokumentu z dzisiejszą datą i następnym numerem (rodzaj par_symbol albo ten sam); zwraca nowy dok_id
+        private long DokumentKopiuj(long par_dok_id, string par_symbol, string par_nazwa)
+        {
+            string symbol = par_symbol ?? FunBaza.ExecuteSelectStr("SELECT symbol FROM infak_dokumenty WHERE dok_id = ?", "FV", par_dok_id);
+            string nazwa = par_nazwa ?? FunBaza.ExecuteSelectStr("SELECT nazwa FROM infak_dokumenty WHERE dok_id = ?", "", par_dok_id);
+            int rok = DateTime.Today.Year;
+            long dok_id = FunBaza.ExecuteSelectInt("SELECT MAX(dok_id) FROM infak_dokumenty", 0, 0) + 1;
+            int nr = FunBaza.ExecuteSelectInt("SELECT MAX(nr) FROM infak_dokumenty WHERE rej_id = ? AND symbol = ?", 0, 0, rok, symbol) + 1;
+            FunBaza.ExecuteNonQuery("INSERT INTO infak_dokumenty (dok_id, rej_id, nr, symbol, nazwa, numer, data, datasp, opissp, rodzajsp, kon_nazwa, kon_nip, kon_adres, " +
+                "kon_kodpocz, kon_miasto, podstawa, wydane, netto, vat, brutto, zaplacono, plat_forma, plat_dni, plat_termin, termin, uwagi, notatki, wystawil, vat_sposob, kor_id) " +
+                "SELECT ?, ?, ?, ?, ?, ?, ?, datasp, opissp, rodzajsp, kon_nazwa, kon_nip, kon_adres, kon_kodpocz, kon_miasto, podstawa, wydane, netto, vat, brutto, 0, " +
+                "plat_forma, plat_dni, plat_termin, termin, uwagi, notatki, wystawil, vat_sposob, kor_id FROM infak_dokumenty WHERE dok_id = ?",
+                dok_id, rok, nr, symbol, nazwa, nr + "/" + rok, DateTime.Today, par_dok_id);
+            FunBaza.ExecuteNonQuery("INSERT INTO infak_dokumenty_pozycje (dok_id, lp, korekta, nazwa, ilosc, jm, cenanet, cenabr, stawka, netto, vat, brutto) " +
+                "SELECT ?, lp, korekta, nazwa, ilosc, jm, cenanet, cenabr, stawka, netto, vat, brutto FROM infak_dokumenty_pozycje WHERE dok_id = ?", dok_id, par_dok_id);
+            FunBaza.ExecuteNonQuery("INSERT INTO infak_dokumenty_stopka (dok_id, stawka, netto, vat, brutto) SELECT ?, stawka, netto, vat, brutto FROM infak_dokumenty_stopka WHERE dok_id = ?", dok_id, par_dok_id);
+            return dok_id;
+        }
+
+        //-----------------------------------------
+        // słowniki: kontrahenci, produkty, formy płatności
+        private class Slownik
+        {
+            public DataGridView grid;
+            public string tabela;
+            public string id;
+            public string[,] kolumny;
+            public ToolStripComboBox cmbfiltr;
+            public ToolStripTextBox txtfiltr;
+            public bool wszystkie;
+            public DataTable dane = new DataTable();
+        }
+
+        private Slownik sloKon, sloPro, sloPla;
+        private Point przeciagnij;
+
+        private Slownik[] Slowniki()
+        {
+            if (sloKon == null)
+            {
+                sloKon = new Slownik { grid = gridKon, tabela = "slo_kontrahenci", id = "kon_id", cmbfiltr = cmbfiltrkon, txtfiltr = txtfiltrkon,
+                    kolumny = new string[,] { { "nazwa", "Nazwa" }, { "nip", "NIP" }, { "ulica", "Adres" }, { "kodpocz", "Kod poczt." }, { "miejscowosc", "Miejscowość" } } };
+                sloPro = new Slownik { grid = gridPro, tabela = "slo_produkty", id = "pro_id", cmbfiltr = cmbfiltrpro, txtfiltr = txtfiltrpro,
+                    kolumny = new string[,] { { "nazwa", "Nazwa towaru, usługi" }, { "jm", "J.m." }, { "cenanet", "Cena netto" }, { "stawka", "St.VAT" } } };
+                sloPla = new Slownik { grid = gridPla, tabela = "slo_platnosci", id = "pla_id", cmbfiltr = cmbfiltrpla, txtfiltr = txtfiltrpla,
+                    kolumny = new string[,] { { "forma", "Forma płatności" }, { "dni", "Dni" }, { "termin", "Określenie terminu" } } };
+            }
+            return new Slownik[] { sloKon, sloPro, sloPla };
+        }
+
+        private Slownik SlownikGridu(object par_grid)
+        {
+            foreach (Slownik slo in Slowniki())
+                if (slo.grid == par_grid)
+                    return slo;
+            return Slowniki()[tblSlo.SelectedIndex];
+        }
+
+        private void SlownikiWczytaj()
+        {
+            foreach (Slownik slo in Slowniki())
+                SlownikWczytaj(slo);
+        }
+
+        private void SlownikWczytaj(Slownik slo)
+        {
+            string kolumny = slo.id;
+            for (int i = 0; i < slo.kolumny.GetLength(0); i++)
+                kolumny += ", " + slo.kolumny[i, 0];
+            slo.dane = FunBaza.ExecuteTable("SELECT " + kolumny + ", ukryty FROM " + slo.tabela + (slo.wszystkie ? "" : " WHERE ukryty = 0") + " ORDER BY " + slo.kolumny[0, 0]);
+            bool pierwszy = slo.grid.Columns.Count == 0;
+            wczytywanie = true;
+            slo.grid.DataSource = slo.dane;
+            wczytywanie = false;
+            if (pierwszy)
+            {
+                slo.grid.Columns[slo.id].Visible = false;
+                slo.grid.Columns[slo.id].ReadOnly = true;
+                slo.grid.Columns["ukryty"].HeaderText = "Ukryty";
+                slo.cmbfiltr.Items.Clear();
+                for (int i = 0; i < slo.kolumny.GetLength(0); i++)
+                {
+                    slo.grid.Columns[slo.kolumny[i, 0]].HeaderText = slo.kolumny[i, 1];
+                    slo.cmbfiltr.Items.Add(slo.kolumny[i, 1]);
+                }
+                slo.grid.Columns[slo.kolumny[0, 0]].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                slo.cmbfiltr.SelectedIndex = 0;
+            }
+            slo.grid.Columns["ukryty"].Visible = slo.wszystkie;
+            SlownikFiltruj(slo);
+        }
+
+        private void SlownikFiltruj(Slownik slo)
+        {
+            Filtruj(slo.dane.DefaultView, slo.kolumny[Math.Max(0, slo.cmbfiltr.SelectedIndex), 0], "~", slo.txtfiltr.Text);
+        }
+
+        private void butfiltrkon_Click(object sender, EventArgs e)
+        {
+            SlownikFiltruj(sloKon);
+        }
+
+        private void butfiltrpro_Click(object sender, EventArgs e)
+        {
+            SlownikFiltruj(sloPro);
+        }
+
+        private void butfiltrpla_Click(object sender, EventArgs e)
+        {
+            SlownikFiltruj(sloPla);
+        }
+
+        private void txtfiltrkon_KeyDown(object sender, KeyEventArgs e)
+        {
+            SlownikKlawisz(sloKon, e);
+        }
+
+        private void txtfiltrpro_KeyDown(object sender, KeyEventArgs e)
+        {
+            SlownikKlawisz(sloPro, e);
+        }
+
+        private void txtfiltrpla_KeyDown(object sender, KeyEventArgs e)
+        {
+            SlownikKlawisz(sloPla, e);
+        }
+
+        private void SlownikKlawisz(Slownik slo, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter)
+                return;
+            e.SuppressKeyPress = true;
+            SlownikFiltruj(slo);
+        }
+
+        private void mnuSlownik_Opening(object sender, CancelEventArgs e)
+        {
+            Slownik slo = SlownikGridu(mnuSlownik.SourceControl);
+            DataRow wiersz = SlownikWiersz(slo);
+            mnuSloUkryj.Enabled = wiersz != null && Convert.ToInt32(wiersz["ukryty"]) == 0;
+            mnuSloFiltrowane.Enabled = slo.wszystkie;
+            mnuSloWszystkie.Enabled = !slo.wszystkie;
+        }
+
+        private DataRow SlownikWiersz(Slownik slo)
+        {
+            return slo.grid.CurrentRow == null ? null : ((DataRowView)slo.grid.CurrentRow.DataBoundItem).Row;
+        }
+
+        private void mnuSloUkryj_Click(object sender, EventArgs e)
+        {
+            Slownik slo = SlownikGridu(mnuSlownik.SourceControl);
+            DataRow wiersz = SlownikWiersz(slo);
+            if (wiersz == null)
+                return;
+            FunBaza.ExecuteNonQuery("UPDATE " + slo.tabela + " SET ukryty = 1 WHERE " + slo.id + " = ?", wiersz[slo.id]);
+            SlownikWczytaj(slo);
+        }
+
+        private void mnuSloFiltrowane_Click(object sender, EventArgs e)
+        {
+            Slownik slo = SlownikGridu(mnuSlownik.SourceControl);
+            slo.wszystkie = false;
+            SlownikWczytaj(slo);
+        }
+
+        private void mnuSloWszystkie_Click(object sender, EventArgs e)
+        {
+            Slownik slo = SlownikGridu(mnuSlownik.SourceControl);
+            slo.wszystkie = true;
+            SlownikWczytaj(slo);
+        }
+
+        private void mnuSloOdswiez_Click(object sender, EventArgs e)
+        {
+            SlownikWczytaj(SlownikGridu(mnuSlownik.SourceControl));
+        }
+
+        private void gridKon_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            SlownikZmiana(sloKon, e);
+        }
+
+        private void gridPro_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            SlownikZmiana(sloPro, e);
+        }
+
+        private void gridPla_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            SlownikZmiana(sloPla, e);
+        }
+
+        // zmieniona komórka zapisana w słowniku
+        private void SlownikZmiana(Slownik slo, DataGridViewCellEventArgs e)
+        {
+            if (wczytywanie || slo == null || e.RowIndex < 0)
+                return;
+            DataGridViewColumn kol = slo.grid.Columns[e.ColumnIndex];
+            FunBaza.ExecuteNonQuery("UPDATE " + slo.tabela + " SET " + kol.DataPropertyName + " = ? WHERE " + slo.id + " = ?",
+                slo.grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value, slo.grid.Rows[e.RowIndex].Cells[slo.id].Value);
+        }
+
+        // zapis dokumentu dopisuje nowego nabywcę, produkty pozycji i formę płatności
+        private void SlownikiUcz()
+        {
+            if (FunBaza.ExecuteSelectInt("SELECT COUNT(*) FROM slo_kontrahenci WHERE nazwa = ? AND nip = ?", 0, 0, txtkon_nazwa.Text.Trim(), txtkon_nip.Text) == 0)
+                FunBaza.ExecuteNonQuery("INSERT INTO slo_kontrahenci (kon_id, grupa_id, nazwa, nip, ulica, kodpocz, miejscowosc, wpr_data, ukryty) VALUES (?, 0, ?, ?, ?, ?, ?, ?, 0)",
+                    SlownikId(sloKon), txtkon_nazwa.Text.Trim(), txtkon_nip.Text, txtkon_adres.Text, txtkon_kodpocz.Text, txtkon_miasto.Text, DateTime.Now);
+            foreach (DataGridViewRow wiersz in gridPozycje.Rows)
+            {
+                string nazwa = Convert.ToString(wiersz.Cells[colPozNazwa.Index].Value).Trim();
+                if (wiersz.IsNewRow || nazwa.Length == 0 || FunBaza.ExecuteSelectInt("SELECT COUNT(*) FROM slo_produkty WHERE nazwa = ?", 0, 0, nazwa) > 0)
+                    continue;
+                FunBaza.ExecuteNonQuery("INSERT INTO slo_produkty (pro_id, nazwa, jm, cenanet, stawka, ukryty) VALUES (?, ?, ?, ?, ?, 0)", SlownikId(sloPro), nazwa,
+                    Convert.ToString(wiersz.Cells[colPozJm.Index].Value), Kwota(wiersz.Cells[colPozCenanet.Index].Value), Convert.ToString(wiersz.Cells[colPozStVAT.Index].Value));
+            }
+            DateTime data;
+            string termin = DateTime.TryParse(cmbplat_termin.Text, out data) ? "[data]" : cmbplat_termin.Text;
+            if (cmbplat_forma.Text.Trim().Length > 0 && FunBaza.ExecuteSelectInt("SELECT COUNT(*) FROM slo_platnosci WHERE forma = ? AND dni = ? AND termin = ?", 0, 0,
+                cmbplat_forma.Text.Trim(), cmbplat_dni.Text, termin) == 0)
+                FunBaza.ExecuteNonQuery("INSERT INTO slo_platnosci (pla_id, forma, dni, termin, ukryty) VALUES (?, ?, ?, ?, 0)", SlownikId(sloPla), cmbplat_forma.Text.Trim(), cmbplat_dni.Text, termin);
+            SlownikiWczytaj();
+        }
+
+        private int SlownikId(Slownik slo)
+        {
+            return FunBaza.ExecuteSelectInt("SELECT MAX(" + slo.id + ") FROM " + slo.tabela, 0, 0) + 1;
+        }
+
+        // wpis słownika do dokumentu: kontrahent do nabywcy, produkt jako pozycja, forma do płatności
+        internal void SlownikDoDokumentu(string par_tabela, DataRow wiersz)
+        {
+            if (!parkar.edycja)
+                return;
+            if (par_tabela == "slo_kontrahenci")
+            {
+                txtkon_nazwa.Text = wiersz["nazwa"].ToString();
+                txtkon_nip.Text = wiersz["nip"].ToString();
+                txtkon_adres.Text = wiersz["ulica"].ToString();
+                txtkon_kodpocz.Text = wiersz["kodpocz"].ToString();
+                txtkon_miasto.Text = wiersz["miejscowosc"].ToString();
+            }
+            else if (par_tabela == "slo_produkty")
+            {
+                string jm = wiersz["jm"].ToString(), stawka = wiersz["stawka"].ToString();
+                if (!colPozJm.Items.Contains(jm))
+                    colPozJm.Items.Add(jm);
+                if (!colPozStVAT.Items.Contains(stawka))
+                    colPozStVAT.Items.Add(stawka);
+                decimal[] ceny = PozycjaLicz(1, Kwota(wiersz["cenanet"]), stawka, "netto");
+                wczytywanie = true;
+                int nr = gridPozycje.Rows.Add(0, wiersz["nazwa"].ToString(), 1m, jm, ceny[0], ceny[1], stawka, 0m, 0m, 0m, false);
+                wczytywanie = false;
+                PozycjaPrzelicz(gridPozycje.Rows[nr]);
+                PozycjeNumeruj();
+                DokumentSumy();
+            }
+            else
+            {
+                cmbplat_forma.Text = wiersz["forma"].ToString();
+                cmbplat_dni.Text = wiersz["dni"].ToString();
+                cmbplat_termin.Text = wiersz["termin"].ToString();
+                TerminOblicz();
+            }
+            DokumentZmiana();
+        }
+
+        private void gridKon_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            SlownikWybierz(sloKon, e);
+        }
+
+        private void gridPro_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            SlownikWybierz(sloPro, e);
+        }
+
+        private void gridPla_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            SlownikWybierz(sloPla, e);
+        }
+
+        private void SlownikWybierz(Slownik slo, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                SlownikDoDokumentu(slo.tabela, ((DataRowView)slo.grid.Rows[e.RowIndex].DataBoundItem).Row);
+        }
+
+        // przeciąganie wpisu słownika: początek przy wciśnięciu, start po przesunięciu myszy
+        private void gridKon_MouseDown(object sender, MouseEventArgs e)
+        {
+            przeciagnij = e.Location;
+        }
+
+        private void gridPro_MouseDown(object sender, MouseEventArgs e)
+        {
+            przeciagnij = e.Location;
+        }
+
+        private void gridPla_MouseDown(object sender, MouseEventArgs e)
+        {
+            przeciagnij = e.Location;
+        }
+
+        private void gridKon_MouseMove(object sender, MouseEventArgs e)
+        {
+            SlownikPrzeciagnij(sloKon, e);
+        }
+
+        private void gridPro_MouseMove(object sender, MouseEventArgs e)
+        {
+            SlownikPrzeciagnij(sloPro, e);
+        }
+
+        private void gridPla_MouseMove(object sender, MouseEventArgs e)
+        {
+            SlownikPrzeciagnij(sloPla, e);
+        }
+
+        private void SlownikPrzeciagnij(Slownik slo, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left || Math.Abs(e.X - przeciagnij.X) < SystemInformation.DragSize.Width && Math.Abs(e.Y - przeciagnij.Y) < SystemInformation.DragSize.Height)
+                return;
+            int nr = slo.grid.HitTest(przeciagnij.X, przeciagnij.Y).RowIndex;
+            if (nr >= 0)
+                slo.grid.DoDragDrop(new DataObject(slo.tabela, ((DataRowView)slo.grid.Rows[nr].DataBoundItem).Row), DragDropEffects.Copy);
+        }
+
+        private void Upusc(string par_tabela, DragEventArgs e, bool par_upusc)
+        {
+            bool jest = parkar.edycja && e.Data.GetDataPresent(par_tabela);
+            e.Effect = jest ? DragDropEffects.Copy : DragDropEffects.None;
+            if (jest && par_upusc)
+                SlownikDoDokumentu(par_tabela, (DataRow)e.Data.GetData(par_tabela));
+        }
+
+        private void panKontrahent_DragOver(object sender, DragEventArgs e)
+        {
+            Upusc("slo_kontrahenci", e, false);
+        }
+
+        private void panKontrahent_DragDrop(object sender, DragEventArgs e)
+        {
+            Upusc("slo_kontrahenci", e, true);
+        }
+
+        private void gridPozycje_DragOver(object sender, DragEventArgs e)
+        {
+            Upusc("slo_produkty", e, false);
+        }
+
+        private void gridPozycje_DragDrop(object sender, DragEventArgs e)
+        {
+            Upusc("slo_produkty", e, true);
+        }
+
+        private void tabPozycje_DragOver(object sender, DragEventArgs e)
+        {
+            Upusc("slo_produkty", e, false);
+        }
+
+        private void tabPozycje_DragDrop(object sender, DragEventArgs e)
+        {
+            Upusc("slo_produkty", e, true);
+        }
+
+        private void panPlanosc_DragOver(object sender, DragEventArgs e)
+        {
+            Upusc("slo_platnosci", e, false);
+        }
+
+        private void panPlanosc_DragDrop(object sender, DragEventArgs e)
+        {
+            Upusc("slo_platnosci", e, true);
+        }
+
+        // wejście w pole dokumentu wysuwa pasujący słownik
+        private void txtkon_nazwa_Enter(object sender, EventArgs e)
+        {
+            tblSlo.SelectedTab = tabKon;
+        }
+
+        private void txtkon_nip_Enter(object sender, EventArgs e)
+        {
+            tblSlo.SelectedTab = tabKon;
+        }
+
+        private void txtkon_adres_Enter(object sender, EventArgs e)
+        {
+            tblSlo.SelectedTab = tabKon;
+        }
+
+        private void txtkon_kodpocz_Enter(object sender, EventArgs e)
+        {
+            tblSlo.SelectedTab = tabKon;
+        }
+
+        private void txtkon_miasto_Enter(object sender, EventArgs e)
+        {
+            tblSlo.SelectedTab = tabKon;
+        }
+
+        private void gridPozycje_Enter(object sender, EventArgs e)
+        {
+            tblSlo.SelectedTab = tabPro;
+        }
+
+        private void cmbplat_forma_Enter(object sender, EventArgs e)
+        {
+            tblSlo.SelectedTab = tabPlat;
+        }
+
+        private void cmbplat_dni_Enter(object sender, EventArgs e)
+        {
+            tblSlo.SelectedTab = tabPlat;
+        }
+
+        private void cmbplat_termin_Enter(object sender, EventArgs e)
+        {
+            tblSlo.SelectedTab = tabPlat;
+        }
+
+        //-----------------------------------------
+        // wydruki
+        private void butKarDrukuj_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void mnuKarDrukuj_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void mnuBazaDrukuj_Click(object sender, EventArgs e)
+        {
+        }
+
+        //-----------------------------------------
+        // menu Baza, Narzędzia, Pomoc
+        private void mnuBazaOtworz_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void mnuBazaNowa_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void mnuBazaWlas_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void mnuNarzedziaParProg_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void mnuBazaParametry_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void mnuNarzedziaAktualizacje_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuPomocSpis_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuPomocPodrecznik_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuPomocPytanie_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuPomocLicencja_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuPomocProgram_Click(object sender, EventArgs e)
+        {
+        }
+
         private void panDatasp_Resize(object sender, EventArgs e)
         {
             // With neither option on, nothing is moved, labels included.
