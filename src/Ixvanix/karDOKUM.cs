@@ -144,36 +144,41 @@ namespace Ixvanix
         {
             long dok_id = dok_biezacy;
             tabKar = FunBaza.ExecuteTable(KartotekaSql + "? ORDER BY d.data DESC, d.dok_id DESC", parkar.rej_id);
-            bool pierwszy = gridKar.Columns.Count == 0;
-            gridKar.DataSource = tabKar;
-            if (pierwszy)
+            if (gridKar.Columns.Count == 0)
             {
+                KolumnyDodaj(gridKar, "dok_id", KolumnyKar);
                 foreach (DataGridViewColumn kol in gridKar.Columns)
-                {
-                    kol.Visible = false;
                     kol.SortMode = DataGridViewColumnSortMode.Programmatic;
-                }
-                for (int i = 0; i < KolumnyKar.GetLength(0); i++)
-                {
-                    DataGridViewColumn kol = gridKar.Columns[KolumnyKar[i, 0]];
-                    kol.HeaderText = KolumnyKar[i, 1];
-                    kol.Visible = true;
-                    if (tabKar.Columns[kol.Name].DataType != typeof(string) && tabKar.Columns[kol.Name].DataType != typeof(DateTime))
-                    {
-                        kol.DefaultCellStyle.Format = "N2";
-                        kol.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    }
-                    else if (tabKar.Columns[kol.Name].DataType == typeof(DateTime))
-                        kol.DefaultCellStyle.Format = "d";
-                }
                 cmbfiltr.Items.Clear();
                 for (int i = 0; i < KolumnyKar.GetLength(0); i++)
                     cmbfiltr.Items.Add(KolumnyKar[i, 1]);
                 cmbfiltr.SelectedIndex = 3;
                 WygladKolumny();
             }
+            gridKar.DataSource = tabKar;
             KartotekaFiltruj();
             KartotekaWybierz(dok_id);
+        }
+
+        static private readonly string[] KolumnyKwot = { "netto", "vat", "brutto", "zaplacono", "dozaplaty", "cenanet" };
+
+        // kolumny gridu związane z polami zapytania: ukryty identyfikator i kolumny z nagłówkami
+        static private void KolumnyDodaj(DataGridView grid, string par_id, string[,] kolumny)
+        {
+            grid.AutoGenerateColumns = false;
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = par_id, DataPropertyName = par_id, Visible = false, ReadOnly = true });
+            for (int i = 0; i < kolumny.GetLength(0); i++)
+            {
+                DataGridViewTextBoxColumn kol = new DataGridViewTextBoxColumn { Name = kolumny[i, 0], DataPropertyName = kolumny[i, 0], HeaderText = kolumny[i, 1] };
+                if (Array.IndexOf(KolumnyKwot, kol.Name) >= 0)
+                {
+                    kol.DefaultCellStyle.Format = "N2";
+                    kol.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                }
+                else if (kol.Name == "data" || kol.Name == "termin")
+                    kol.DefaultCellStyle.Format = "d";
+                grid.Columns.Add(kol);
+            }
         }
 
         private void KartotekaWybierz(long par_dok_id)
@@ -754,6 +759,7 @@ namespace Ixvanix
         {
             if (wiersz.IsNewRow)
                 return;
+            bool stan = wczytywanie;
             wczytywanie = true;
             DataGridViewCell cena = parkar.vat_sposob == "brutto" ? wiersz.Cells[colPozCenabr.Index] : wiersz.Cells[colPozCenanet.Index];
             decimal[] wynik = PozycjaLicz(Kwota(wiersz.Cells[colPozIlosc.Index].Value), Kwota(cena.Value), Convert.ToString(wiersz.Cells[colPozStVAT.Index].Value), parkar.vat_sposob);
@@ -762,7 +768,7 @@ namespace Ixvanix
             wiersz.Cells[colPozNetto.Index].Value = wynik[2];
             wiersz.Cells[colPozVAT.Index].Value = wynik[3];
             wiersz.Cells[colPozBrutto.Index].Value = wynik[4];
-            wczytywanie = false;
+            wczytywanie = stan;
         }
 
         // sumy dokumentu po stawkach VAT (grid pozycji): stawka -> [netto, vat, brutto]
@@ -808,19 +814,18 @@ namespace Ixvanix
 
         private void PozycjeNumeruj()
         {
+            bool stan = wczytywanie;
+            wczytywanie = true;
             foreach (DataGridViewRow wiersz in gridPozycje.Rows)
                 if (!wiersz.IsNewRow)
                     wiersz.Cells[colPozLp.Index].Value = wiersz.Index + 1;
+            wczytywanie = stan;
         }
 
         private void gridPozycje_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (wczytywanie || e.RowIndex < 0)
                 return;
-            if (e.ColumnIndex == colPozCenabr.Index)
-                parkar.vat_sposob = "brutto";
-            else if (e.ColumnIndex == colPozCenanet.Index)
-                parkar.vat_sposob = "netto";
             DataGridViewRow wiersz = gridPozycje.Rows[e.RowIndex];
             if (e.ColumnIndex == colPozNazwa.Index && wiersz.Cells[colPozIlosc.Index].Value == null)
             {
@@ -836,6 +841,7 @@ namespace Ixvanix
                     PozycjaPrzelicz(poz);
             else
                 PozycjaPrzelicz(wiersz);
+            PozycjeNumeruj();
             DokumentSumy();
             DokumentZmiana();
         }
@@ -863,6 +869,9 @@ namespace Ixvanix
                 statText.Text = gridPozycje.Rows[e.RowIndex].ErrorText;
                 e.Cancel = true;
             }
+            // zmieniona cena netto albo brutto wybiera sposób liczenia VAT dokumentu
+            else if (KolumnaLiczbowa(e.ColumnIndex) && e.ColumnIndex != colPozIlosc.Index && tekst != Convert.ToString(gridPozycje.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue))
+                parkar.vat_sposob = e.ColumnIndex == colPozCenabr.Index ? "brutto" : "netto";
         }
 
         private void gridPozycje_CellValidated(object sender, DataGridViewCellEventArgs e)
@@ -900,7 +909,7 @@ namespace Ixvanix
             if (e.KeyChar == '.' || e.KeyChar == ',')
             {
                 e.KeyChar = separator[0];
-                e.Handled = pole.Text.Replace(pole.SelectedText, "").Contains(separator);
+                e.Handled = pole.Text.Remove(pole.SelectionStart, pole.SelectionLength).Contains(separator);
             }
             else
                 e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
@@ -908,8 +917,7 @@ namespace Ixvanix
 
         private void gridPozycje_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
-            if (!wczytywanie)
-                PozycjeNumeruj();
+            PozycjeNumeruj();
         }
 
         private void gridPozycje_RowLeave(object sender, DataGridViewCellEventArgs e)
@@ -1306,24 +1314,19 @@ namespace Ixvanix
             for (int i = 0; i < slo.kolumny.GetLength(0); i++)
                 kolumny += ", " + slo.kolumny[i, 0];
             slo.dane = FunBaza.ExecuteTable("SELECT " + kolumny + ", ukryty FROM " + slo.tabela + (slo.wszystkie ? "" : " WHERE ukryty = 0") + " ORDER BY " + slo.kolumny[0, 0]);
-            bool pierwszy = slo.grid.Columns.Count == 0;
+            if (slo.grid.Columns.Count == 0)
+            {
+                KolumnyDodaj(slo.grid, slo.id, slo.kolumny);
+                slo.cmbfiltr.Items.Clear();
+                for (int i = 0; i < slo.kolumny.GetLength(0); i++)
+                    slo.cmbfiltr.Items.Add(slo.kolumny[i, 1]);
+                slo.grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ukryty", DataPropertyName = "ukryty", HeaderText = "Ukryty" });
+                slo.grid.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                slo.cmbfiltr.SelectedIndex = 0;
+            }
             wczytywanie = true;
             slo.grid.DataSource = slo.dane;
             wczytywanie = false;
-            if (pierwszy)
-            {
-                slo.grid.Columns[slo.id].Visible = false;
-                slo.grid.Columns[slo.id].ReadOnly = true;
-                slo.grid.Columns["ukryty"].HeaderText = "Ukryty";
-                slo.cmbfiltr.Items.Clear();
-                for (int i = 0; i < slo.kolumny.GetLength(0); i++)
-                {
-                    slo.grid.Columns[slo.kolumny[i, 0]].HeaderText = slo.kolumny[i, 1];
-                    slo.cmbfiltr.Items.Add(slo.kolumny[i, 1]);
-                }
-                slo.grid.Columns[slo.kolumny[0, 0]].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                slo.cmbfiltr.SelectedIndex = 0;
-            }
             slo.grid.Columns["ukryty"].Visible = slo.wszystkie;
             SlownikFiltruj(slo);
         }

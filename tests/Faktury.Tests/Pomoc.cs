@@ -29,6 +29,30 @@ namespace Faktury.Tests
             return okno;
         }
 
+        // nowy dokument wypełniony w edytorze i zapisany: pozycje jako (nazwa, ilość, cena netto, stawka)
+        public static void Dokument(karDOKUM okno, int rodzaj, string kontrahent, DateTime data, params object[] pozycje)
+        {
+            Zdarzenie(okno, "butKarNowy_Click");
+            Pole<ComboBox>(okno, "cmbdokument").SelectedIndex = rodzaj;
+            Pole<DateTimePicker>(okno, "txtdata").Value = data;
+            Pole<TextBox>(okno, "txtkon_nazwa").Text = kontrahent;
+            Pozycje(okno, pozycje);
+            Assert.Equal("", okno.DokumentZapisz());
+        }
+
+        public static void Pozycje(karDOKUM okno, params object[] pozycje)
+        {
+            DataGridView grid = Pole<DataGridView>(okno, "gridPozycje");
+            for (int i = 0; i < pozycje.Length; i += 4)
+            {
+                DataGridViewRow wiersz = grid.Rows[grid.Rows.Add()];
+                wiersz.Cells["colPozNazwa"].Value = pozycje[i];
+                wiersz.Cells["colPozIlosc"].Value = Convert.ToDecimal(pozycje[i + 1]);
+                wiersz.Cells["colPozStVAT"].Value = pozycje[i + 3];
+                wiersz.Cells["colPozCenanet"].Value = Convert.ToDecimal(pozycje[i + 2]);
+            }
+        }
+
         public static T Pole<T>(object okno, string nazwa)
         {
             return (T)okno.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno);
