@@ -119,8 +119,7 @@ namespace Ixvanix
                     firma += "\nKonto: " + ParBaza.FirmaKonto;
                 DrukujText("Sekcja", 0, 45, 0, "Sprzedawca", e, gfx, true, 0);
                 DrukujText("Normal", 0, 45, 0, firma, e, gfx, true, 0);
-                // numer, data i nabywca zaczynają się obok danych sprzedawcy
-                wsp_y = strona_gora;
+                wsp_y += 10;
             }
             else
             {
@@ -411,7 +410,7 @@ namespace Ixvanix
                     foreach (string format in kol.format.Split('|', ';', '+'))
                         wzor += "|" + (format == "waluta" ? "999 999,99" : format == "data" ? "31.12.2099" : format == "liczba" ? "9 999,99" : "");
                     foreach (string linia in wzor.Split('|', ';'))
-                        kol.szer = Math.Max(kol.szer, (int)Math.Ceiling(e.Graphics.MeasureString(linia, czcionka).Width) + 8);
+                        kol.szer = Math.Max(kol.szer, (int)Math.Ceiling(e.Graphics.MeasureString(linia, czcionka).Width * 1.1) + 8);
                 }
                 stale += kol.szer;
             }
@@ -516,7 +515,16 @@ namespace Ixvanix
             XTextFormatter tf = new XTextFormatter(gfx);
             tf.Alignment = wyr == StringAlignment.Far ? XParagraphAlignment.Right : wyr == StringAlignment.Center ? XParagraphAlignment.Center : XParagraphAlignment.Left;
             XFont xczcionka = new XFont(czcionka.Name, czcionka.SizeInPoints, czcionka.Bold ? XFontStyleEx.Bold : XFontStyleEx.Regular);
-            tf.DrawString(par_tekst.Replace("\r", ""), xczcionka, XBrushes.Black, XProstokat(obszar));
+            // czcionka PDF bywa szersza niż zmierzona na stronie: linia dłuższa od obszaru zmniejsza czcionkę
+            double szer = 1;
+            foreach (string linia in par_tekst.Split('\n'))
+                szer = Math.Max(szer, gfx.MeasureString(linia, xczcionka).Width);
+            if (szer > obszar.Width * 0.72 && e.Graphics.MeasureString(par_tekst, czcionka).Width <= obszar.Width)
+                xczcionka = new XFont(czcionka.Name, czcionka.SizeInPoints * Math.Max(0.7, obszar.Width * 0.72 / szer), xczcionka.Style);
+            // czcionka PDF bywa szersza niż mierzona: zapas wysokości, żeby nie ucinać ostatniej linii
+            XRect prostokat = XProstokat(obszar);
+            prostokat.Height = prostokat.Height * 1.5 + 10;
+            tf.DrawString(par_tekst.Replace("\r", ""), xczcionka, XBrushes.Black, prostokat);
         }
 
         static private void Linia(int x1, int y1, int x2, int y2, PrintPageEventArgs e, XGraphics gfx)

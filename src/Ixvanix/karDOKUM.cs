@@ -1666,14 +1666,48 @@ namespace Ixvanix
         // wydruki
         private void butKarDrukuj_Click(object sender, EventArgs e)
         {
+            Drukuj("Dokument1");
         }
 
         private void mnuKarDrukuj_Click(object sender, EventArgs e)
         {
+            Drukuj("Dokument1");
         }
 
         private void mnuBazaDrukuj_Click(object sender, EventArgs e)
         {
+            Drukuj("Kartoteka1");
+        }
+
+        private void Drukuj(string par_szablon)
+        {
+            using (karRaport okno = new karRaport(RaportParametry(), par_szablon))
+                okno.ShowDialog(this);
+        }
+
+        // parametry wydruku FADOK: zapytanie rejestru z filtrem, zaznaczone wiersze, bieżący dokument
+        internal ParametryRaportu RaportParametry()
+        {
+            string warunek = parkar.rej_id.ToString();
+            if (tabKar.DefaultView.RowFilter.Length > 0)
+            {
+                List<string> widoczne = new List<string> { "0" };
+                foreach (DataRowView wiersz in tabKar.DefaultView)
+                    widoczne.Add(wiersz["dok_id"].ToString());
+                warunek += " AND d.dok_id IN (" + string.Join(",", widoczne) + ")";
+            }
+            ParametryRaportu parrap = new ParametryRaportu();
+            parrap.maska = "FADOK";
+            parrap.rej_id = parkar.rej_id;
+            parrap.rej_docs = string.Join(",", Zaznaczone());
+            parrap.dok_id = dok_biezacy;
+            parrap.tytul = "Kartoteka dokumentów sprzedaży";
+            parrap.podtytul = parkar.rej_nazwa;
+            parrap.filtr = filtrOpis;
+            parrap.komenda = KartotekaSql + warunek + " ORDER BY d.data DESC, d.dok_id DESC";
+            parrap.komsuma = "SELECT SUM(d.netto) AS netto, SUM(d.vat) AS vat, SUM(d.brutto) AS brutto, SUM(d.zaplacono) AS zaplacono, " +
+                             "SUM(d.brutto - d.zaplacono) AS dozaplaty FROM infak_dokumenty d WHERE d.rej_id = " + warunek;
+            return parrap;
         }
 
         //-----------------------------------------

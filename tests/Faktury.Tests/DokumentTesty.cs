@@ -20,7 +20,7 @@ namespace Faktury.Tests
 
         public void Dispose()
         {
-            okno.Dispose();
+            Pomoc.Zamknij(okno);
         }
 
         private long Biezacy()

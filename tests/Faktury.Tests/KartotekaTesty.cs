@@ -24,7 +24,7 @@ namespace Faktury.Tests
 
         public void Dispose()
         {
-            okno.Dispose();
+            Pomoc.Zamknij(okno);
         }
 
         private List<string> Kolumna(string nazwa)

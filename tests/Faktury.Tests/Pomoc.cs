@@ -53,6 +53,15 @@ namespace Faktury.Tests
             }
         }
 
+        // zamyka okno i bazę, usuwa folder tymczasowy bazy
+        public static void Zamknij(karDOKUM okno)
+        {
+            string plik = FunBaza.PlikBazy;
+            okno.Dispose();
+            FunBaza.Zamknij();
+            Directory.Delete(Path.GetDirectoryName(plik), true);
+        }
+
         public static T Pole<T>(object okno, string nazwa)
         {
             return (T)okno.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno);
