@@ -108,7 +108,7 @@ namespace Ixvanix
             strona_gora = e.MarginBounds.Top + wsp_x;
             strona_dol = e.MarginBounds.Bottom - 30;
             wsp_y = strona_gora;
-            if (par_pusty)
+            if (par_pusty || par_rodzaj == "Adres")
                 return;
             if (par_rodzaj == "Dokument")
             {
@@ -134,7 +134,7 @@ namespace Ixvanix
 
         static public void RaportStopka(string par_rodzaj, bool par_pusty, int par_strona, PrintPageEventArgs e, XGraphics gfx)
         {
-            if (par_pusty)
+            if (par_pusty || par_rodzaj == "Adres")
                 return;
             int y = e.MarginBounds.Bottom - 20;
             Linia(strona_lewo, y, strona_lewo + strona_szer, y, e, gfx);

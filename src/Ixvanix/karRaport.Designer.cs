@@ -127,7 +127,7 @@ namespace Ixvanix
             Controls.Add(splitRaport);
             Controls.Add(toolRaport);
             Name = "karRaport";
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Text = "Wydruk";
             Load += new EventHandler(karRaport_Load);
             toolRaport.ResumeLayout(false);

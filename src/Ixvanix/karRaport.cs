@@ -72,7 +72,14 @@ namespace Ixvanix
                 return;
             FunRapPrg.Parametry(gridParametry, parrap.maska, Szablon(1), Szablon(0), parrap, drukDokument.PrinterSettings.PrinterName);
             poziomo = Szablon(2) == "L";
-            drukDokument.DefaultPageSettings.Landscape = poziomo;
+            if (Type.GetType("Mono.Runtime") == null)
+                drukDokument.DefaultPageSettings.Landscape = poziomo;
+            else
+            {
+                // podgląd Mono nie obraca kartki: strona pozioma jako kartka o zamienionych bokach
+                drukDokument.DefaultPageSettings.Landscape = false;
+                drukDokument.DefaultPageSettings.PaperSize = poziomo ? new PaperSize("A4 poziomo", 1169, 827) : new PaperSize("A4", 827, 1169);
+            }
             podglad.InvalidatePreview();
         }
 
