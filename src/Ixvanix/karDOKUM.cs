@@ -56,7 +56,7 @@ namespace Ixvanix
                 StartPosition = FormStartPosition.Manual;
                 Bounds = new Rectangle(ParProg.OknoStartX, ParProg.OknoStartY, ParProg.OknoStartSzer, ParProg.OknoStartWys);
             }
-            statMenu.Visible = ParProg.WidokStatusLinia;
+            UstawieniaZastosuj();
             string plik = FunReg.KeyRead(ParProg.KluczBazy, "Ostatnia", "");
             if (plik.Length == 0 || !File.Exists(plik))
             {
@@ -1714,46 +1714,179 @@ namespace Ixvanix
         // menu Baza, Narzędzia, Pomoc
         private void mnuBazaOtworz_Click(object sender, EventArgs e)
         {
+            using (OpenFileDialog okno = new OpenFileDialog { Filter = "Baza danych (*.sqlce)|*.sqlce|Wszystkie pliki (*.*)|*.*", FileName = FunBaza.PlikBazy })
+                if (okno.ShowDialog(this) == DialogResult.OK)
+                    BazaOtworz(okno.FileName);
         }
 
         private void mnuBazaNowa_Click(object sender, EventArgs e)
         {
+            using (SaveFileDialog okno = new SaveFileDialog { Filter = "Baza danych (*.sqlce)|*.sqlce", FileName = ParProg.PlikBazy })
+                if (okno.ShowDialog(this) == DialogResult.OK)
+                    BazaNowa(okno.FileName);
+        }
+
+        // nowy plik bazy ze schematem, otwarty w oknie
+        internal bool BazaNowa(string par_plik)
+        {
+            FunBaza.Utworz(par_plik);
+            return BazaOtworz(par_plik);
         }
 
         private void mnuBazaWlas_Click(object sender, EventArgs e)
         {
+            MessageBox.Show(BazaWlasciwosci(), "Właściwości bazy danych", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        internal string BazaWlasciwosci()
+        {
+            return "Plik: " + FunBaza.PlikBazy + "\nRozmiar: " + (new FileInfo(FunBaza.PlikBazy).Length / 1024.0).ToString("N1") + " kB" +
+                   "\nDokumenty: " + FunBaza.ExecuteSelectInt("SELECT COUNT(*) FROM infak_dokumenty", 0, 0) +
+                   "\nKontrahenci: " + FunBaza.ExecuteSelectInt("SELECT COUNT(*) FROM slo_kontrahenci", 0, 0) +
+                   "\nProdukty: " + FunBaza.ExecuteSelectInt("SELECT COUNT(*) FROM slo_produkty", 0, 0) +
+                   "\nFormy płatności: " + FunBaza.ExecuteSelectInt("SELECT COUNT(*) FROM slo_platnosci", 0, 0);
+        }
+
+        //-----------------------------------------
+        // parametry programu (rejestr) i dokumentów (baza)
         private void mnuNarzedziaParProg_Click(object sender, EventArgs e)
         {
+            using (karParametry okno = ParProgOkno())
+                if (okno.ShowDialog(this) == DialogResult.OK)
+                    ParProgZapisz(okno);
         }
+
+        internal karParametry ParProgOkno()
+        {
+            karParametry okno = new karParametry("Parametry programu");
+            DataGridView grid = okno.Parametry;
+            FunRapSys.ParamertDodaj(grid, "PARPROG", "Okno programu", "Okno programu przy starcie", "Lista", "normalny;maksymalny", ParProg.OknoProgramu, "", "");
+            FunRapSys.ParamertDodaj(grid, "PARPROG", "Styl toolbox", "Styl paska narzędzi", "Lista", "Windows 7;Standard", ParProg.ToolStyl, "", "");
+            FunRapSys.ParamertDodaj(grid, "PARPROG", "Linia statusu", "Linia statusu", "Tak/Nie", "", ParProg.WidokStatusLinia ? "Tak" : "Nie", "", "");
+            FunRapSys.ParamertDodaj(grid, "PARPROG", "Ustaw", "Raport: własne ustawienia okna", "Tak/Nie", "", ParProg.RapOknoUstaw ? "Tak" : "Nie", "", "");
+            FunRapSys.ParamertDodaj(grid, "PARPROG", "Szerokość okna", "Raport: szerokość okna", "Tekst[5]", "", ParProg.RapOknoSzerokosc.ToString(), "", "");
+            FunRapSys.ParamertDodaj(grid, "PARPROG", "Widok", "Raport: widok", "Lista", "FullPage;ActualSize;PageWidth;TwoPages", ParProg.RapOknoWidok.ToString(), "", "");
+            FunRapSys.ParamertDodaj(grid, "PARPROG", "Zoom", "Raport: powiększenie (0 - wg widoku)", "Tekst[6]", "", ParProg.RapOknoZoom.ToString(), "", "");
+            return okno;
+        }
+
+        // zapis w rejestrze tam, skąd czytają ParProg.OdczytUser i OdczytRaport; działa od razu
+        internal void ParProgZapisz(karParametry okno)
+        {
+            float zoom;
+            int szerokosc;
+            FunReg.ProgSubKeySave("", "Okno programu", okno.Wartosc("Okno programu"));
+            FunReg.ProgSubKeySave("", "Styl toolbox", okno.Wartosc("Styl toolbox"));
+            FunReg.ProgSubKeySave("Widok", "Linia statusu", okno.Wartosc("Linia statusu") == "Tak" ? "1" : "0");
+            FunReg.ProgSubKeySave("Raport", "Ustaw", okno.Wartosc("Ustaw") == "Tak" ? "1" : "0");
+            FunReg.ProgSubKeySave("Raport", "Szerokość okna", int.TryParse(okno.Wartosc("Szerokość okna"), out szerokosc) ? szerokosc.ToString() : "0");
+            FunReg.ProgSubKeySave("Raport", "Widok", okno.Wartosc("Widok"));
+            FunReg.ProgSubKeySave("Raport", "Zoom", float.TryParse(okno.Wartosc("Zoom"), out zoom) ? zoom.ToString() : "0");
+            ParProg.OdczytUser();
+            ParProg.OdczytRaport();
+            UstawieniaZastosuj();
+        }
+
+        private void UstawieniaZastosuj()
+        {
+            statMenu.Visible = ParProg.WidokStatusLinia;
+            toolMenu.RenderMode = ParProg.ToolStyl == "Standard" ? ToolStripRenderMode.System : ToolStripRenderMode.Professional;
+        }
+
+        // pola ParBaza i ich opisy
+        static private readonly string[,] ParBazaOpisy = { { "FirmaNazwa", "Sprzedawca - nazwa" }, { "FirmaAdres", "Sprzedawca - adres (ulica, nr)" },
+            { "FirmaKodpocz", "Sprzedawca - kod pocztowy" }, { "FirmaMiasto", "Sprzedawca - miejscowość" }, { "FirmaNip", "Sprzedawca - NIP" },
+            { "FirmaKonto", "Sprzedawca - nr konta" }, { "RaportStopkaFak1", "Faktura - adnotacja obok podsumowania VAT" }, { "RaportStopkaFak2", "Faktura - stopka" },
+            { "RaportStopkaPro1", "Pro forma - adnotacja obok podsumowania VAT" }, { "RaportStopkaPro2", "Pro forma - stopka" },
+            { "DokumentNazwaOrg", "Oznaczenie oryginału" }, { "DokumentNazwaKop1", "Oznaczenie kopii" }, { "RaportFont", "Czcionka wydruków" } };
 
         private void mnuBazaParametry_Click(object sender, EventArgs e)
         {
+            using (karParametry okno = ParBazaOkno())
+                if (okno.ShowDialog(this) == DialogResult.OK)
+                    ParBazaZapisz(okno);
+        }
+
+        internal karParametry ParBazaOkno()
+        {
+            karParametry okno = new karParametry("Parametry dokumentów");
+            List<string> czcionki = new List<string>();
+            foreach (FontFamily rodzina in FontFamily.Families)
+                czcionki.Add(rodzina.Name);
+            for (int i = 0; i < ParBazaOpisy.GetLength(0); i++)
+            {
+                string wartosc = (string)typeof(ParBaza).GetField(ParBazaOpisy[i, 0]).GetValue(null);
+                bool czcionka = ParBazaOpisy[i, 0] == "RaportFont";
+                FunRapSys.ParamertDodaj(okno.Parametry, "PARBAZA", ParBazaOpisy[i, 0], ParBazaOpisy[i, 1], czcionka ? "Lista" : "Tekst[255]",
+                    czcionka ? string.Join(";", czcionki) : "", wartosc, "", "");
+            }
+            return okno;
+        }
+
+        internal void ParBazaZapisz(karParametry okno)
+        {
+            for (int i = 0; i < ParBazaOpisy.GetLength(0); i++)
+                typeof(ParBaza).GetField(ParBazaOpisy[i, 0]).SetValue(null, okno.Wartosc(ParBazaOpisy[i, 0]));
+            ParBaza.Zapisz();
+        }
+
+        //-----------------------------------------
+        // strony, pliki pomocy, poczta
+        private void Uruchom(string par_cel)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(par_cel);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Nie można otworzyć:\n" + par_cel, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        private void UruchomPlik(string par_plik)
+        {
+            string plik = Path.Combine(Application.StartupPath, par_plik);
+            if (File.Exists(plik))
+                Uruchom(plik);
+            else
+                MessageBox.Show("Brak pliku:\n" + plik, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void mnuNarzedziaAktualizacje_Click(object sender, EventArgs e)
         {
+            Uruchom(ParProg.UpdateStrona);
         }
 
         private void menuPomocSpis_Click(object sender, EventArgs e)
         {
+            UruchomPlik(ParProg.PlikHelp);
         }
 
         private void menuPomocPodrecznik_Click(object sender, EventArgs e)
         {
+            UruchomPlik(ParProg.PlikPodrecznik);
         }
 
         private void menuPomocPytanie_Click(object sender, EventArgs e)
         {
+            Uruchom("mailto:?subject=" + Uri.EscapeDataString(Application.ProductName + " " + Application.ProductVersion));
         }
 
+        // dane licencji zapisane w ustawieniach; niczego nie sprawdza
         private void menuPomocLicencja_Click(object sender, EventArgs e)
         {
+            string tekst = "Status: " + ParProg.LicencjaStatus + "\nRodzaj: " + ParProg.LicencjaRodzaj + "\nFirma: " + ParProg.LicencjaFirma +
+                           "\nLiczba stanowisk: " + ParProg.LicencjaLiczba + "\nKod aktywacyjny: " + ParProg.LicencjaKod +
+                           "\n\nOtworzyć stronę sklepu?";
+            if (MessageBox.Show(tekst, "Aktywacja licencji", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+                Uruchom(ParProg.StronaSklep);
         }
 
         private void menuPomocProgram_Click(object sender, EventArgs e)
         {
+            MessageBox.Show(Application.ProductName + "\nWersja " + Application.ProductVersion + "\n" + ParProg.StronaProgram, "O programie",
+                MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void panDatasp_Resize(object sender, EventArgs e)

@@ -24,6 +24,9 @@ namespace Faktury.Tests
             ParProg.KluczProgramu = "Software\\Faktury testy";
             ParProg.KluczBazy = ParProg.KluczProgramu + "\\Bazy danych";
             FunReg.KeySave(ParProg.KluczBazy, "Ostatnia", plik);
+            ParProg.OdczytStart();
+            ParProg.OdczytUser();
+            ParProg.OdczytRaport();
             karDOKUM okno = new karDOKUM();
             okno.Show();
             return okno;
