@@ -42,6 +42,7 @@ namespace Ixvanix
             foreach (DataGridViewColumn kol in new DataGridViewColumn[] { colPozIlosc, colPozCenanet, colPozCenabr, colPozNetto, colPozVAT, colPozBrutto })
                 kol.ValueType = typeof(decimal);
             gridKorekta.ReadOnly = true;
+            gridKorekta.AllowUserToAddRows = false;
             tblPozycje.TabPages.Remove(tabKorekta);
         }
 
