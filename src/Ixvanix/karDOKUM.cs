@@ -35,6 +35,13 @@ namespace Ixvanix
         {
             InitializeComponent();
             cmbznak.DropDownItemClicked += new ToolStripItemClickedEventHandler(cmbznak_DropDownItemClicked);
+            // pod Mono ToolStripTextBox z AutoSize traci szerokość z projektu
+            foreach (ToolStripTextBox pole in new ToolStripTextBox[] { txtfiltr, txtfiltrkon, txtfiltrpro, txtfiltrpla })
+            {
+                pole.AutoSize = false;
+                pole.Width = pole == txtfiltr ? 120 : 100;
+                pole.Control.MinimumSize = pole.Size;
+            }
             for (int i = 0; i < Rodzaje.GetLength(0); i++)
                 cmbdokument.Items.Add(Rodzaje[i, 1]);
             colPozJm.Items.AddRange("szt.", "kg", "m", "m2", "l", "godz.", "usł.", "kpl.");
