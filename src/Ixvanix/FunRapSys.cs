@@ -515,6 +515,10 @@ namespace Ixvanix
             XTextFormatter tf = new XTextFormatter(gfx);
             tf.Alignment = wyr == StringAlignment.Far ? XParagraphAlignment.Right : wyr == StringAlignment.Center ? XParagraphAlignment.Center : XParagraphAlignment.Left;
             XFont xczcionka = new XFont(czcionka.Name, czcionka.SizeInPoints, czcionka.Bold ? XFontStyleEx.Bold : XFontStyleEx.Regular);
+            // wysokość linii jak na stronie, na której tekst mierzono
+            double wys = czcionka.GetHeight(100f) * 0.72;
+            if (xczcionka.GetHeight() > wys)
+                xczcionka = new XFont(czcionka.Name, czcionka.SizeInPoints * wys / xczcionka.GetHeight(), xczcionka.Style);
             // czcionka PDF bywa szersza niż zmierzona na stronie: linia dłuższa od obszaru zmniejsza czcionkę
             double szer = 1;
             foreach (string linia in par_tekst.Split('\n'))

@@ -520,7 +520,10 @@ namespace Ixvanix
             cmbplat_dni.Text = dok["plat_dni"].ToString();
             cmbplat_termin.Text = dok["plat_termin"].ToString();
             if (parkar.kor_id > 0)
-                cmbkor_numer.SelectedValue = parkar.kor_id;
+            {
+                KorektaLista();
+                cmbkor_numer.SelectedValue = Convert.ChangeType(parkar.kor_id, ((DataTable)cmbkor_numer.DataSource).Columns["dok_id"].DataType);
+            }
             PozycjeWczytaj(gridPozycje, par_dok_id, "-");
             PozycjeWczytaj(gridKorekta, par_dok_id, "x");
             DokumentSumy();

@@ -1,8 +1,9 @@
 // Stand-in for SQL Server Compact reached through its OLE DB provider, which Linux lacks
 // (Mono's own System.Data.OleDb throws "OleDb is not implemented"). Only the System.Data.OleDb
 // members that the program calls; the SQL goes on to SQLite through Debian's Mono.Data.Sqlite,
-// with the database file named by the connection string's "Data Source". Two T-SQL forms that
-// SQLite lacks are rewritten: '+' joining strings, and CONVERT(nvarchar(10), CONVERT(datetime, x), 102).
+// with the database file named by the connection string's "Data Source". T-SQL forms that
+// SQLite lacks are rewritten: '+' joining strings, CONVERT(nvarchar(10), CONVERT(datetime, x), 102),
+// and an ORDER BY of a UNION naming a column that the first SELECT gives only as "alias.column".
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
@@ -74,6 +75,13 @@ namespace System.Data.OleDb
         {
             sql = Regex.Replace(sql, @"convert\s*\(\s*nvarchar\s*\(\s*10\s*\)\s*,\s*convert\s*\(\s*datetime\s*,\s*([\w.]+)\s*\)\s*,\s*102\s*\)",
                                 "strftime('%Y.%m.%d', $1)", RegexOptions.IgnoreCase);
+            Match porzadek = Regex.Match(sql, @"\bUNION\b.*\bORDER\s+BY\s+(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (porzadek.Success)
+                foreach (string pole in porzadek.Groups[1].Value.Split(','))
+                {
+                    string nazwa = pole.Trim().Split(' ')[0];
+                    sql = new Regex(@"\b\w+\." + Regex.Escape(nazwa) + @"(?=\s*,)").Replace(sql, "$0 AS " + nazwa, 1);
+                }
             // A '+' beside a string literal joins strings.
             return Regex.Replace(sql, @"('(?:[^']|'')*')(\s*\+)?|\+(?=\s*')",
                                  m => m.Groups[1].Success ? (m.Groups[2].Success ? m.Groups[1].Value + " ||" : m.Value) : "||");
