@@ -58,6 +58,7 @@ namespace Ixvanix
                 grid.Columns.Add("wartosc", "Wartość");
                 grid.Columns["nazwa"].Visible = false;
                 grid.Columns["opis"].ReadOnly = true;
+                grid.Columns["opis"].Width = 170;
                 grid.Columns["opis"].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
                 grid.Columns["wartosc"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             }

@@ -35,6 +35,8 @@ namespace Ixvanix
         {
             InitializeComponent();
             cmbznak.DropDownItemClicked += new ToolStripItemClickedEventHandler(cmbznak_DropDownItemClicked);
+            mnuBazaZamknij.Click += new EventHandler(butKarZamknij_Click);
+            mnuEdycja.DropDownItemClicked += new ToolStripItemClickedEventHandler(mnuEdycja_DropDownItemClicked);
             // pod Mono ToolStripTextBox z AutoSize traci szerokość z projektu
             foreach (ToolStripTextBox pole in new ToolStripTextBox[] { txtfiltr, txtfiltrkon, txtfiltrpro, txtfiltrpla })
             {
@@ -1862,6 +1864,27 @@ namespace Ixvanix
                 Uruchom(plik);
             else
                 MessageBox.Show("Brak pliku:\n" + plik, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        // menu Edycja działa na polu tekstowym z fokusem
+        private void mnuEdycja_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            Control pole = ActiveControl;
+            while (pole is ContainerControl && ((ContainerControl)pole).ActiveControl != null)
+                pole = ((ContainerControl)pole).ActiveControl;
+            TextBoxBase tekst = pole as TextBoxBase ?? (gridPozycje.EditingControl as TextBoxBase);
+            if (tekst == null)
+                return;
+            if (e.ClickedItem == undoToolStripMenuItem || e.ClickedItem == redoToolStripMenuItem)
+                tekst.Undo();
+            else if (e.ClickedItem == cutToolStripMenuItem)
+                tekst.Cut();
+            else if (e.ClickedItem == copyToolStripMenuItem)
+                tekst.Copy();
+            else if (e.ClickedItem == pasteToolStripMenuItem)
+                tekst.Paste();
+            else if (e.ClickedItem == selectAllToolStripMenuItem)
+                tekst.SelectAll();
         }
 
         private void mnuNarzedziaAktualizacje_Click(object sender, EventArgs e)
