@@ -22,6 +22,7 @@ namespace Ixvanix
             "d.brutto - d.zaplacono AS dozaplaty, d.termin, CAST(julianday(d.termin) - julianday(date('now', 'localtime')) AS int) AS doterminu, " +
             "d.datasp, d.podstawa, d.wydane, d.kon_adres, d.kon_kodpocz, d.kon_miasto, d.kon_nip, d.plat_forma, d.plat_dni, d.plat_termin, d.uwagi, d.notatki " +
             "FROM infak_dokumenty d WHERE d.rej_id = ";
+        private const string KartotekaPorzadek = " ORDER BY d.data DESC, d.dok_id DESC";
 
         private ParametryKartoteki parkar;
         private long dok_biezacy;
@@ -153,16 +154,12 @@ namespace Ixvanix
         private void KartotekaWczytaj()
         {
             long dok_id = dok_biezacy;
-            tabKar = FunBaza.ExecuteTable(KartotekaSql + "? ORDER BY d.data DESC, d.dok_id DESC", parkar.rej_id);
+            tabKar = FunBaza.ExecuteTable(KartotekaSql + "?" + KartotekaPorzadek, parkar.rej_id);
             if (gridKar.Columns.Count == 0)
             {
-                KolumnyDodaj(gridKar, "dok_id", KolumnyKar);
+                KolumnyDodaj(gridKar, "dok_id", KolumnyKar, cmbfiltr, 3);
                 foreach (DataGridViewColumn kol in gridKar.Columns)
                     kol.SortMode = DataGridViewColumnSortMode.Programmatic;
-                cmbfiltr.Items.Clear();
-                for (int i = 0; i < KolumnyKar.GetLength(0); i++)
-                    cmbfiltr.Items.Add(KolumnyKar[i, 1]);
-                cmbfiltr.SelectedIndex = 3;
                 WygladKolumny();
             }
             gridKar.DataSource = tabKar;
@@ -172,9 +169,10 @@ namespace Ixvanix
 
         static private readonly string[] KolumnyKwot = { "netto", "vat", "brutto", "zaplacono", "dozaplaty", "cenanet" };
 
-        // kolumny gridu związane z polami zapytania: ukryty identyfikator i kolumny z nagłówkami
-        static private void KolumnyDodaj(DataGridView grid, string par_id, string[,] kolumny)
+        // kolumny gridu związane z polami zapytania: ukryty identyfikator i kolumny z nagłówkami, które lista filtra podaje
+        static private void KolumnyDodaj(DataGridView grid, string par_id, string[,] kolumny, ToolStripComboBox filtr, int par_filtr)
         {
+            filtr.Items.Clear();
             grid.AutoGenerateColumns = false;
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = par_id, DataPropertyName = par_id, Visible = false, ReadOnly = true });
             for (int i = 0; i < kolumny.GetLength(0); i++)
@@ -188,7 +186,9 @@ namespace Ixvanix
                 else if (kol.Name == "data" || kol.Name == "termin")
                     kol.DefaultCellStyle.Format = "d";
                 grid.Columns.Add(kol);
+                filtr.Items.Add(kol.HeaderText);
             }
+            filtr.SelectedIndex = par_filtr;
         }
 
         private void KartotekaWybierz(long par_dok_id)
@@ -738,16 +738,11 @@ namespace Ixvanix
             return Math.Round(par_kwota, 2, MidpointRounding.AwayFromZero);
         }
 
-        // stawka liczbowa w procentach; stawki opisowe ("zw", "np", "oo") to 0
-        static internal decimal Stawka(string par_stawka)
-        {
-            return Kwota(par_stawka);
-        }
-
         // wartości wiersza: [cena netto, cena brutto, netto, vat, brutto]
         static internal decimal[] PozycjaLicz(decimal par_ilosc, decimal par_cena, string par_stawka, string par_vat_sposob)
         {
-            decimal stawka = Stawka(par_stawka);
+            // stawka liczbowa w procentach; stawki opisowe ("zw", "np", "oo") to 0
+            decimal stawka = Kwota(par_stawka);
             decimal netto, vat, brutto, cenanet, cenabr;
             if (par_vat_sposob == "brutto")
             {
@@ -1329,13 +1324,9 @@ namespace Ixvanix
             slo.dane = FunBaza.ExecuteTable("SELECT " + kolumny + ", ukryty FROM " + slo.tabela + (slo.wszystkie ? "" : " WHERE ukryty = 0") + " ORDER BY " + slo.kolumny[0, 0]);
             if (slo.grid.Columns.Count == 0)
             {
-                KolumnyDodaj(slo.grid, slo.id, slo.kolumny);
-                slo.cmbfiltr.Items.Clear();
-                for (int i = 0; i < slo.kolumny.GetLength(0); i++)
-                    slo.cmbfiltr.Items.Add(slo.kolumny[i, 1]);
+                KolumnyDodaj(slo.grid, slo.id, slo.kolumny, slo.cmbfiltr, 0);
                 slo.grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ukryty", DataPropertyName = "ukryty", HeaderText = "Ukryty" });
                 slo.grid.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                slo.cmbfiltr.SelectedIndex = 0;
             }
             wczytywanie = true;
             slo.grid.DataSource = slo.dane;
@@ -1717,7 +1708,7 @@ namespace Ixvanix
             parrap.tytul = "Kartoteka dokumentów sprzedaży";
             parrap.podtytul = parkar.rej_nazwa;
             parrap.filtr = filtrOpis;
-            parrap.komenda = KartotekaSql + warunek + " ORDER BY d.data DESC, d.dok_id DESC";
+            parrap.komenda = KartotekaSql + warunek + KartotekaPorzadek;
             parrap.komsuma = "SELECT SUM(d.netto) AS netto, SUM(d.vat) AS vat, SUM(d.brutto) AS brutto, SUM(d.zaplacono) AS zaplacono, " +
                              "SUM(d.brutto - d.zaplacono) AS dozaplaty FROM infak_dokumenty d WHERE d.rej_id = " + warunek;
             return parrap;
