@@ -22,6 +22,10 @@ namespace Ixvanix
             "d.brutto - d.zaplacono AS dozaplaty, d.termin, CAST(julianday(d.termin) - julianday(date('now', 'localtime')) AS int) AS doterminu, " +
             "d.datasp, d.podstawa, d.wydane, d.kon_adres, d.kon_kodpocz, d.kon_miasto, d.kon_nip, d.plat_forma, d.plat_dni, d.plat_termin, d.uwagi, d.notatki " +
             "FROM infak_dokumenty d WHERE d.rej_id = ";
+        // wstawienie dokumentu i pozycji: kolumny w kolejności wartości
+        private const string DokumentWstaw = "INSERT INTO infak_dokumenty (dok_id, rej_id, nr, symbol, nazwa, numer, data, datasp, opissp, rodzajsp, kon_nazwa, kon_nip, " +
+            "kon_adres, kon_kodpocz, kon_miasto, podstawa, wydane, netto, vat, brutto, zaplacono, plat_forma, plat_dni, plat_termin, termin, uwagi, notatki, wystawil, vat_sposob, kor_id) ";
+        private const string PozycjaWstaw = "INSERT INTO infak_dokumenty_pozycje (dok_id, lp, korekta, nazwa, ilosc, jm, cenanet, cenabr, stawka, netto, vat, brutto) ";
         private const string KartotekaPorzadek = " ORDER BY d.data DESC, d.dok_id DESC";
 
         private ParametryKartoteki parkar;
@@ -508,11 +512,7 @@ namespace Ixvanix
             cmbrodzajsp.Text = dok["rodzajsp"].ToString();
             cbdatasp.Checked = txtdatasp.Text.Length > 0 || cmbopissp.Text.Length > 0;
             cbrodzajsp.Checked = cmbrodzajsp.Text.Length > 0;
-            txtkon_nazwa.Text = dok["kon_nazwa"].ToString();
-            txtkon_nip.Text = dok["kon_nip"].ToString();
-            txtkon_adres.Text = dok["kon_adres"].ToString();
-            txtkon_kodpocz.Text = dok["kon_kodpocz"].ToString();
-            txtkon_miasto.Text = dok["kon_miasto"].ToString();
+            NabywcaWczytaj(dok);
             txtpodstawa.Text = dok["podstawa"].ToString();
             txtwydane.Text = dok["wydane"].ToString();
             txtuwagi.Text = dok["uwagi"].ToString();
@@ -534,6 +534,15 @@ namespace Ixvanix
             txtzaplacono.Text = zaplacono.ToString("N2");
             wczytywanie = false;
             DokumentEdycja(par_edycja, (par_edycja ? "Edycja: " : "Podgląd: ") + parkar.symbol + " " + txtnumer.Text);
+        }
+
+        private void NabywcaWczytaj(DataRow dok)
+        {
+            txtkon_nazwa.Text = dok["kon_nazwa"].ToString();
+            txtkon_nip.Text = dok["kon_nip"].ToString();
+            txtkon_adres.Text = dok["kon_adres"].ToString();
+            txtkon_kodpocz.Text = dok["kon_kodpocz"].ToString();
+            txtkon_miasto.Text = dok["kon_miasto"].ToString();
         }
 
         private void PozycjeWczytaj(DataGridView grid, long par_dok_id, string par_korekta)
@@ -619,8 +628,13 @@ namespace Ixvanix
         private void DokumentNumeruj()
         {
             int rok = txtdata.Value.Year;
-            int nr = FunBaza.ExecuteSelectInt("SELECT MAX(nr) FROM infak_dokumenty WHERE rej_id = ? AND symbol = ? AND dok_id <> ?", 0, 0, rok, parkar.symbol, parkar.dok_id) + 1;
-            txtnumer.Text = nr + "/" + rok;
+            txtnumer.Text = NrNastepny(rok, parkar.symbol, parkar.dok_id) + "/" + rok;
+        }
+
+        // następny numer rodzaju w rejestrze, bez dokumentu par_dok_id
+        static private int NrNastepny(int par_rok, string par_symbol, long par_dok_id)
+        {
+            return FunBaza.ExecuteSelectInt("SELECT MAX(nr) FROM infak_dokumenty WHERE rej_id = ? AND symbol = ? AND dok_id <> ?", 0, 0, par_rok, par_symbol, par_dok_id) + 1;
         }
 
         private void cbdatasp_CheckedChanged(object sender, EventArgs e)
@@ -1095,7 +1109,7 @@ namespace Ixvanix
             int.TryParse(txtnumer.Text.Split('/')[0], out nr);
             decimal[] razem = DokumentRazem();
             if (parkar.dok_id == 0)
-                parkar.dok_id = FunBaza.ExecuteSelectInt("SELECT MAX(dok_id) FROM infak_dokumenty", 0, 0) + 1;
+                parkar.dok_id = NowyId("infak_dokumenty", "dok_id");
             else
                 FunBaza.ExecuteNonQuery("DELETE FROM infak_dokumenty WHERE dok_id = ?", parkar.dok_id);
             DateTime termin;
@@ -1105,8 +1119,7 @@ namespace Ixvanix
                 termin_data = termin;
             else if (int.TryParse(cmbplat_dni.Text, out dni))
                 termin_data = txtdata.Value.Date.AddDays(dni);
-            FunBaza.ExecuteNonQuery("INSERT INTO infak_dokumenty (dok_id, rej_id, nr, symbol, nazwa, numer, data, datasp, opissp, rodzajsp, kon_nazwa, kon_nip, kon_adres, " +
-                "kon_kodpocz, kon_miasto, podstawa, wydane, netto, vat, brutto, zaplacono, plat_forma, plat_dni, plat_termin, termin, uwagi, notatki, wystawil, vat_sposob, kor_id) " +
+            FunBaza.ExecuteNonQuery(DokumentWstaw +
                 "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
                 parkar.dok_id, rok, nr, parkar.symbol, parkar.nazwa, txtnumer.Text.Trim(), txtdata.Value.Date,
                 cbdatasp.Checked ? txtdatasp.Text : "", cbdatasp.Checked ? cmbopissp.Text : "", cbrodzajsp.Checked ? cmbrodzajsp.Text : "",
@@ -1147,7 +1160,7 @@ namespace Ixvanix
                 object[] w = new object[10];
                 for (int i = 0; i < 10; i++)
                     w[i] = wiersz.Cells[i].Value ?? "";
-                FunBaza.ExecuteNonQuery("INSERT INTO infak_dokumenty_pozycje (dok_id, lp, korekta, nazwa, ilosc, jm, cenanet, cenabr, stawka, netto, vat, brutto) " +
+                FunBaza.ExecuteNonQuery(PozycjaWstaw +
                     "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", parkar.dok_id, wiersz.Index + 1, par_korekta, w[1].ToString(), Kwota(w[2]), w[3].ToString(),
                     Kwota(w[4]), Kwota(w[5]), w[6].ToString(), Kwota(w[7]), Kwota(w[8]), Kwota(w[9]));
             }
@@ -1183,11 +1196,7 @@ namespace Ixvanix
             DataRow dok = tabela.Rows[0];
             wczytywanie = true;
             parkar.kor_id = par_kor_id;
-            txtkon_nazwa.Text = dok["kon_nazwa"].ToString();
-            txtkon_nip.Text = dok["kon_nip"].ToString();
-            txtkon_adres.Text = dok["kon_adres"].ToString();
-            txtkon_kodpocz.Text = dok["kon_kodpocz"].ToString();
-            txtkon_miasto.Text = dok["kon_miasto"].ToString();
+            NabywcaWczytaj(dok);
             parkar.vat_sposob = dok["vat_sposob"].ToString() == "brutto" ? "brutto" : "netto";
             gridPozycje.Rows.Clear();
             gridKorekta.Rows.Clear();
@@ -1258,14 +1267,13 @@ namespace Ixvanix
             string symbol = par_symbol ?? FunBaza.ExecuteSelectStr("SELECT symbol FROM infak_dokumenty WHERE dok_id = ?", "FV", par_dok_id);
             string nazwa = par_nazwa ?? FunBaza.ExecuteSelectStr("SELECT nazwa FROM infak_dokumenty WHERE dok_id = ?", "", par_dok_id);
             int rok = DateTime.Today.Year;
-            long dok_id = FunBaza.ExecuteSelectInt("SELECT MAX(dok_id) FROM infak_dokumenty", 0, 0) + 1;
-            int nr = FunBaza.ExecuteSelectInt("SELECT MAX(nr) FROM infak_dokumenty WHERE rej_id = ? AND symbol = ?", 0, 0, rok, symbol) + 1;
-            FunBaza.ExecuteNonQuery("INSERT INTO infak_dokumenty (dok_id, rej_id, nr, symbol, nazwa, numer, data, datasp, opissp, rodzajsp, kon_nazwa, kon_nip, kon_adres, " +
-                "kon_kodpocz, kon_miasto, podstawa, wydane, netto, vat, brutto, zaplacono, plat_forma, plat_dni, plat_termin, termin, uwagi, notatki, wystawil, vat_sposob, kor_id) " +
+            long dok_id = NowyId("infak_dokumenty", "dok_id");
+            int nr = NrNastepny(rok, symbol, 0);
+            FunBaza.ExecuteNonQuery(DokumentWstaw +
                 "SELECT ?, ?, ?, ?, ?, ?, ?, datasp, opissp, rodzajsp, kon_nazwa, kon_nip, kon_adres, kon_kodpocz, kon_miasto, podstawa, wydane, netto, vat, brutto, 0, " +
                 "plat_forma, plat_dni, plat_termin, termin, uwagi, notatki, wystawil, vat_sposob, kor_id FROM infak_dokumenty WHERE dok_id = ?",
                 dok_id, rok, nr, symbol, nazwa, nr + "/" + rok, DateTime.Today, par_dok_id);
-            FunBaza.ExecuteNonQuery("INSERT INTO infak_dokumenty_pozycje (dok_id, lp, korekta, nazwa, ilosc, jm, cenanet, cenabr, stawka, netto, vat, brutto) " +
+            FunBaza.ExecuteNonQuery(PozycjaWstaw +
                 "SELECT ?, lp, korekta, nazwa, ilosc, jm, cenanet, cenabr, stawka, netto, vat, brutto FROM infak_dokumenty_pozycje WHERE dok_id = ?", dok_id, par_dok_id);
             FunBaza.ExecuteNonQuery("INSERT INTO infak_dokumenty_stopka (dok_id, stawka, netto, vat, brutto) SELECT ?, stawka, netto, vat, brutto FROM infak_dokumenty_stopka WHERE dok_id = ?", dok_id, par_dok_id);
             return dok_id;
@@ -1451,26 +1459,27 @@ namespace Ixvanix
         {
             if (FunBaza.ExecuteSelectInt("SELECT COUNT(*) FROM slo_kontrahenci WHERE nazwa = ? AND nip = ?", 0, 0, txtkon_nazwa.Text.Trim(), txtkon_nip.Text) == 0)
                 FunBaza.ExecuteNonQuery("INSERT INTO slo_kontrahenci (kon_id, grupa_id, nazwa, nip, ulica, kodpocz, miejscowosc, wpr_data, ukryty) VALUES (?, 0, ?, ?, ?, ?, ?, ?, 0)",
-                    SlownikId(sloKon), txtkon_nazwa.Text.Trim(), txtkon_nip.Text, txtkon_adres.Text, txtkon_kodpocz.Text, txtkon_miasto.Text, DateTime.Now);
+                    NowyId(sloKon.tabela, sloKon.id), txtkon_nazwa.Text.Trim(), txtkon_nip.Text, txtkon_adres.Text, txtkon_kodpocz.Text, txtkon_miasto.Text, DateTime.Now);
             foreach (DataGridViewRow wiersz in gridPozycje.Rows)
             {
                 string nazwa = Convert.ToString(wiersz.Cells[colPozNazwa.Index].Value).Trim();
                 if (wiersz.IsNewRow || nazwa.Length == 0 || FunBaza.ExecuteSelectInt("SELECT COUNT(*) FROM slo_produkty WHERE nazwa = ?", 0, 0, nazwa) > 0)
                     continue;
-                FunBaza.ExecuteNonQuery("INSERT INTO slo_produkty (pro_id, nazwa, jm, cenanet, stawka, ukryty) VALUES (?, ?, ?, ?, ?, 0)", SlownikId(sloPro), nazwa,
+                FunBaza.ExecuteNonQuery("INSERT INTO slo_produkty (pro_id, nazwa, jm, cenanet, stawka, ukryty) VALUES (?, ?, ?, ?, ?, 0)", NowyId(sloPro.tabela, sloPro.id), nazwa,
                     Convert.ToString(wiersz.Cells[colPozJm.Index].Value), Kwota(wiersz.Cells[colPozCenanet.Index].Value), Convert.ToString(wiersz.Cells[colPozStVAT.Index].Value));
             }
             DateTime data;
             string termin = DateTime.TryParse(cmbplat_termin.Text, out data) ? "[data]" : cmbplat_termin.Text;
             if (cmbplat_forma.Text.Trim().Length > 0 && FunBaza.ExecuteSelectInt("SELECT COUNT(*) FROM slo_platnosci WHERE forma = ? AND dni = ? AND termin = ?", 0, 0,
                 cmbplat_forma.Text.Trim(), cmbplat_dni.Text, termin) == 0)
-                FunBaza.ExecuteNonQuery("INSERT INTO slo_platnosci (pla_id, forma, dni, termin, ukryty) VALUES (?, ?, ?, ?, 0)", SlownikId(sloPla), cmbplat_forma.Text.Trim(), cmbplat_dni.Text, termin);
+                FunBaza.ExecuteNonQuery("INSERT INTO slo_platnosci (pla_id, forma, dni, termin, ukryty) VALUES (?, ?, ?, ?, 0)", NowyId(sloPla.tabela, sloPla.id), cmbplat_forma.Text.Trim(), cmbplat_dni.Text, termin);
             SlownikiWczytaj();
         }
 
-        private int SlownikId(Slownik slo)
+        // następny identyfikator tabeli
+        static private int NowyId(string par_tabela, string par_id)
         {
-            return FunBaza.ExecuteSelectInt("SELECT MAX(" + slo.id + ") FROM " + slo.tabela, 0, 0) + 1;
+            return FunBaza.ExecuteSelectInt("SELECT MAX(" + par_id + ") FROM " + par_tabela, 0, 0) + 1;
         }
 
         // wpis słownika do dokumentu: kontrahent do nabywcy, produkt jako pozycja, forma do płatności
