@@ -55,6 +55,8 @@ namespace Ixvanix
             colPozStVAT.Items.AddRange("23", "8", "5", "0", "zw", "np", "oo");
             foreach (DataGridViewColumn kol in new DataGridViewColumn[] { colPozIlosc, colPozCenanet, colPozCenabr, colPozNetto, colPozVAT, colPozBrutto })
                 kol.ValueType = typeof(decimal);
+            foreach (DataGridView grid in new DataGridView[] { gridPozycje, gridPro })
+                grid.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(KwotaEdytor);
             gridKorekta.ReadOnly = true;
             gridKorekta.AllowUserToAddRows = false;
             tblPozycje.TabPages.Remove(tabKorekta);
@@ -892,7 +894,7 @@ namespace Ixvanix
                 e.Cancel = true;
             }
             // zmieniona cena netto albo brutto wybiera sposób liczenia VAT dokumentu
-            else if (KolumnaLiczbowa(e.ColumnIndex) && e.ColumnIndex != colPozIlosc.Index && tekst != Convert.ToString(gridPozycje.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue))
+            else if (KolumnaLiczbowa(e.ColumnIndex) && e.ColumnIndex != colPozIlosc.Index && Kwota(tekst) != Kwota(gridPozycje.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue))
                 parkar.vat_sposob = e.ColumnIndex == colPozCenabr.Index ? "brutto" : "netto";
         }
 
@@ -917,6 +919,14 @@ namespace Ixvanix
             e.Control.KeyPress -= new KeyPressEventHandler(PozycjaKlawisz);
             if (KolumnaLiczbowa(gridPozycje.CurrentCell.ColumnIndex))
                 e.Control.KeyPress += new KeyPressEventHandler(PozycjaKlawisz);
+        }
+
+        // Mono: tekst edytora wraca do kwoty przez konwerter typu, który odrzuca separator tysięcy ("1 500,00"),
+        // i komórki nie da się opuścić (.NET go przyjmuje); edytor kwoty pokazuje ją bez tego separatora
+        static private void KwotaEdytor(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") != null && ((DataGridView)sender).CurrentCell.Value is decimal)
+                e.Control.Text = e.Control.Text.Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, "");
         }
 
         private void PozycjaKlawisz(object sender, KeyPressEventArgs e)
@@ -1261,7 +1271,7 @@ namespace Ixvanix
             RejestrUstaw(DateTime.Today.Year, dok_id);
         }
 
-        // kopia dokumentu z dzisiejszą datą i następnym numerem (rodzaj par_symbol albo ten sam); zwraca nowy dok_id
+        // kopia dokumentu z dzisiejszą datą, jej terminem płatności i następnym numerem (rodzaj par_symbol albo ten sam); zwraca nowy dok_id
         private long DokumentKopiuj(long par_dok_id, string par_symbol, string par_nazwa)
         {
             string symbol = par_symbol ?? FunBaza.ExecuteSelectStr("SELECT symbol FROM infak_dokumenty WHERE dok_id = ?", "FV", par_dok_id);
@@ -1276,6 +1286,16 @@ namespace Ixvanix
             FunBaza.ExecuteNonQuery(PozycjaWstaw +
                 "SELECT ?, lp, korekta, nazwa, ilosc, jm, cenanet, cenabr, stawka, netto, vat, brutto FROM infak_dokumenty_pozycje WHERE dok_id = ?", dok_id, par_dok_id);
             FunBaza.ExecuteNonQuery("INSERT INTO infak_dokumenty_stopka (dok_id, stawka, netto, vat, brutto) SELECT ?, stawka, netto, vat, brutto FROM infak_dokumenty_stopka WHERE dok_id = ?", dok_id, par_dok_id);
+            // termin płatności od nowej daty jak w edytorze: data + dni; termin podany tekstem zostaje
+            DataRow platnosc = FunBaza.ExecuteTable("SELECT plat_dni, plat_termin FROM infak_dokumenty WHERE dok_id = ?", dok_id).Rows[0];
+            int dni;
+            DateTime data;
+            bool sa_dni = int.TryParse(platnosc["plat_dni"].ToString(), out dni);
+            DateTime termin = DateTime.Today.AddDays(dni);
+            if (DateTime.TryParse(platnosc["plat_termin"].ToString(), out data))
+                FunBaza.ExecuteNonQuery("UPDATE infak_dokumenty SET plat_termin = ?, termin = ? WHERE dok_id = ?", termin.ToShortDateString(), termin, dok_id);
+            else if (sa_dni)
+                FunBaza.ExecuteNonQuery("UPDATE infak_dokumenty SET termin = ? WHERE dok_id = ?", termin, dok_id);
             return dok_id;
         }
 
@@ -1629,50 +1649,58 @@ namespace Ixvanix
             Upusc("slo_platnosci", e, true);
         }
 
-        // wejście w pole dokumentu wysuwa pasujący słownik
+        // wejście w pole dokumentu wysuwa pasujący słownik; Mono: TabControl przy zmianie zakładki bierze
+        // fokus (.NET go nie rusza), więc pole dostaje go z powrotem
+        private void SlownikPokaz(TabPage par_zakladka, Control par_pole)
+        {
+            tblSlo.SelectedTab = par_zakladka;
+            if (!par_pole.ContainsFocus)
+                BeginInvoke((MethodInvoker)delegate { par_pole.Focus(); });
+        }
+
         private void txtkon_nazwa_Enter(object sender, EventArgs e)
         {
-            tblSlo.SelectedTab = tabKon;
+            SlownikPokaz(tabKon, (Control)sender);
         }
 
         private void txtkon_nip_Enter(object sender, EventArgs e)
         {
-            tblSlo.SelectedTab = tabKon;
+            SlownikPokaz(tabKon, (Control)sender);
         }
 
         private void txtkon_adres_Enter(object sender, EventArgs e)
         {
-            tblSlo.SelectedTab = tabKon;
+            SlownikPokaz(tabKon, (Control)sender);
         }
 
         private void txtkon_kodpocz_Enter(object sender, EventArgs e)
         {
-            tblSlo.SelectedTab = tabKon;
+            SlownikPokaz(tabKon, (Control)sender);
         }
 
         private void txtkon_miasto_Enter(object sender, EventArgs e)
         {
-            tblSlo.SelectedTab = tabKon;
+            SlownikPokaz(tabKon, (Control)sender);
         }
 
         private void gridPozycje_Enter(object sender, EventArgs e)
         {
-            tblSlo.SelectedTab = tabPro;
+            SlownikPokaz(tabPro, (Control)sender);
         }
 
         private void cmbplat_forma_Enter(object sender, EventArgs e)
         {
-            tblSlo.SelectedTab = tabPlat;
+            SlownikPokaz(tabPlat, (Control)sender);
         }
 
         private void cmbplat_dni_Enter(object sender, EventArgs e)
         {
-            tblSlo.SelectedTab = tabPlat;
+            SlownikPokaz(tabPlat, (Control)sender);
         }
 
         private void cmbplat_termin_Enter(object sender, EventArgs e)
         {
-            tblSlo.SelectedTab = tabPlat;
+            SlownikPokaz(tabPlat, (Control)sender);
         }
 
         //-----------------------------------------
