@@ -581,13 +581,14 @@ static public class FunRapPrg
       e.Graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
       // Moves the origin to the corner of the target rectangle first, so the 90-degree rotation
       // turns the text around that corner and not around the page origin.
+      System.Drawing.Drawing2D.Matrix uklad = e.Graphics.Transform;
       e.Graphics.TranslateTransform((float)prostokat.X, (float)prostokat.Y);
       e.Graphics.RotateTransform(90f);
       Rectangle obszar = new Rectangle(0, 0, okno_adres_szer, okno_adres_wys);
       e.Graphics.DrawString(par_tekst, czcionka, pedzel, obszar);
-      // Clears the translation and rotation so the frame rectangle and all later drawing on this
-      // page use normal page coordinates.
-      e.Graphics.ResetTransform();
+      // Restores the page's own transform (the printer page scale under Mono), so the frame rectangle
+      // and all later drawing on this page use normal page coordinates.
+      e.Graphics.Transform = uklad;
     }
 
     // The blue outline shows the text frame computed for the current orientation.

@@ -61,9 +61,17 @@ namespace Ixvanix
                 grid.Columns["opis"].Width = 170;
                 grid.Columns["opis"].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
                 grid.Columns["wartosc"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                // wartość w wielu liniach: Shift+Enter w edytorze to nowa linia
+                grid.Columns["wartosc"].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             }
             if (par_typ == "Tak/Nie")
                 par_lista = par_lista.Length == 0 ? "Tak;Nie" : par_lista + ";" + (par_lista == "Tak" ? "Nie" : "Tak");
+            else if (par_typ != "Lista")
+            {
+                // typ tekstowy i data: par_lista to wartość początkowa, wpisywana w komórce
+                par_domyslna = par_domyslna.Length > 0 ? par_domyslna : par_lista;
+                par_lista = "";
+            }
             string[] lista = par_lista.Split(';');
             string wartosc = par_domyslna.Length > 0 ? par_domyslna : lista[0];
             int nr = grid.Rows.Add(par_nazwa, par_opis, wartosc);
@@ -323,7 +331,7 @@ namespace Ixvanix
                     dalej = naglowek = TabNaglowek(par_tytul, "Naglowek", par_lewo, par_szer, par_wciecie, true, tab, e, gfx, true, 0);
                 bool suma = Pole(rd, "kolejnosc") == "B";
                 foreach (Kolumna kol in tab)
-                    kol.wartosc = Wartosc(kol, rd, par_dzielwiersz);
+                    kol.wartosc = Wartosc(kol, rd, par_dzielwiersz, false);
                 dalej = dalej && TabWiersz("Tabela", par_lewo, par_szer, par_wciecie, true, suma, tab, e, gfx, true, par_element);
             }
             if (dalej && rdsum != null)
@@ -334,7 +342,7 @@ namespace Ixvanix
                     if (!naglowek)
                         dalej = TabNaglowek(par_tytul, "Naglowek", par_lewo, par_szer, par_wciecie, true, tab, e, gfx, true, 0);
                     foreach (Kolumna kol in tab)
-                        kol.wartosc = Wartosc(kol, rdsum, par_dzielwiersz);
+                        kol.wartosc = Wartosc(kol, rdsum, par_dzielwiersz, true);
                     tab[0].wartosc = "Razem";
                     dalej = dalej && TabWiersz("Tabela", par_lewo, par_szer, par_wciecie, true, true, tab, e, gfx, true, par_element);
                 }
@@ -342,8 +350,9 @@ namespace Ixvanix
             return dalej;
         }
 
-        // wartość komórki: linie "|", obok siebie ";", złączone "+"; pole "#" z FunRapPrg.WyliczPole
-        static private string Wartosc(Kolumna kol, OleDbDataReader rd, bool par_dzielwiersz)
+        // wartość komórki: linie "|", obok siebie ";", złączone "+"; pole "#" z FunRapPrg.WyliczPole,
+        // w wierszu sum (par_suma) puste, bo zapytanie sum nie podaje pól, z których się je wylicza
+        static private string Wartosc(Kolumna kol, OleDbDataReader rd, bool par_dzielwiersz, bool par_suma)
         {
             string[] pola = kol.pole.Split('|'), formaty = kol.format.Split('|');
             for (int l = 0; l < pola.Length; l++)
@@ -353,7 +362,7 @@ namespace Ixvanix
                 {
                     string[] skladniki = czesci[c].Split('+'), fskladniki = fczesci[Math.Min(c, fczesci.Length - 1)].Split('+');
                     for (int s = 0; s < skladniki.Length; s++)
-                        skladniki[s] = Formatuj(skladniki[s], fskladniki[Math.Min(s, fskladniki.Length - 1)], rd);
+                        skladniki[s] = Formatuj(skladniki[s], fskladniki[Math.Min(s, fskladniki.Length - 1)], rd, par_suma);
                     czesci[c] = string.Join(" ", skladniki).Trim();
                     if (!par_dzielwiersz)
                         czesci[c] = czesci[c].Replace("\r", "").Replace("\n", " ");
@@ -363,10 +372,10 @@ namespace Ixvanix
             return string.Join("|", pola);
         }
 
-        static private string Formatuj(string par_pole, string par_format, OleDbDataReader rd)
+        static private string Formatuj(string par_pole, string par_format, OleDbDataReader rd, bool par_suma)
         {
             if (par_pole.StartsWith("#"))
-                return FunRapPrg.WyliczPole(par_pole, rd);
+                return par_suma ? "" : FunRapPrg.WyliczPole(par_pole, rd);
             object wartosc = PoleObiekt(rd, par_pole);
             if (wartosc == null || wartosc is DBNull)
                 return "";

@@ -107,6 +107,7 @@ namespace Ixvanix
             gridParametry.RowHeadersVisible = false;
             gridParametry.CellValueChanged += new DataGridViewCellEventHandler(gridParametry_CellValueChanged);
             gridParametry.CurrentCellDirtyStateChanged += new EventHandler(gridParametry_CurrentCellDirtyStateChanged);
+            gridParametry.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(gridParametry_EditingControlShowing);
             // 
             // podglad
             // 

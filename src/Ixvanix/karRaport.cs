@@ -89,6 +89,28 @@ namespace Ixvanix
                 gridParametry.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
+        // Mono: edytor komórki z zawijaniem nie jest wielowierszowy i pomija Shift+Enter; jak w .NET
+        // Shift+Enter to nowa linia, a Enter kończy edycję
+        private void gridParametry_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            TextBox pole = e.Control as TextBox;
+            if (pole == null || Type.GetType("Mono.Runtime") == null)
+                return;
+            pole.Multiline = e.CellStyle.WrapMode == DataGridViewTriState.True;
+            pole.KeyDown -= new KeyEventHandler(ParametrKlawisz);
+            pole.KeyDown += new KeyEventHandler(ParametrKlawisz);
+        }
+
+        private void ParametrKlawisz(object sender, KeyEventArgs e)
+        {
+            TextBox pole = (TextBox)sender;
+            if (e.KeyData == (Keys.Shift | Keys.Enter) && pole.Multiline)
+            {
+                pole.SelectedText = Environment.NewLine;
+                e.SuppressKeyPress = true;
+            }
+        }
+
         private void gridParametry_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             podglad.InvalidatePreview();
@@ -109,7 +131,15 @@ namespace Ixvanix
         {
             using (PrintDialog okno = new PrintDialog { Document = drukDokument, UseEXDialog = true })
                 if (okno.ShowDialog(this) == DialogResult.OK)
+                {
+                    // Mono: PrintPreviewControl zostawia w dokumencie swój kontroler podglądu (.NET przywraca
+                    // poprzedni); druk idzie przez zwykły kontroler, potem podgląd dostaje swój z powrotem
+                    PrintController podglad = drukDokument.PrintController;
+                    if (Type.GetType("Mono.Runtime") != null)
+                        drukDokument.PrintController = new StandardPrintController();
                     drukDokument.Print();
+                    drukDokument.PrintController = podglad;
+                }
         }
 
         private void butPdf_Click(object sender, EventArgs e)
@@ -128,6 +158,13 @@ namespace Ixvanix
 
         private void drukDokument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            if (Type.GetType("Mono.Runtime") != null && drukDokument.PrintController is StandardPrintController)
+            {
+                // Mono na drukarce: tekst idzie w punktach, linie w jednostkach strony, PageScale nic nie zmienia;
+                // strona w punktach przeskalowana o 0,72 rysuje jedno i drugie w 1/100 cala, jak .NET
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
+            }
             e.HasMorePages = Strona(e, null);
         }
 
