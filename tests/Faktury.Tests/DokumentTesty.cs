@@ -121,5 +121,21 @@ namespace Faktury.Tests
             Assert.True(zle.Cancel);
             Assert.Contains("Ilość", grid.Rows[0].ErrorText);
         }
+
+        [Fact]
+        public void KwotaZSeparatoremTysiecyWracaZEdytora()
+        {
+            // edytor zaczyna od sformatowanej kwoty ("1 500,00"): komórkę da się opuścić bez zmiany i zmienić
+            DataGridView grid = Pomoc.Pole<DataGridView>(okno, "gridPozycje");
+            Pomoc.Pozycje(okno, "Monitor", 1, 1500, "23");
+            grid.CurrentCell = grid.Rows[0].Cells["colPozCenanet"];
+            grid.BeginEdit(true);
+            Assert.True(grid.EndEdit());
+            Assert.Equal(1500m, grid.Rows[0].Cells["colPozCenanet"].Value);
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "2000";
+            Assert.True(grid.EndEdit());
+            Assert.Equal(2460m.ToString("N2"), Pomoc.Pole<TextBox>(okno, "txtbrutto").Text);
+        }
     }
 }

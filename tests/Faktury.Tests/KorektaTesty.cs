@@ -66,14 +66,18 @@ namespace Faktury.Tests
         [Fact]
         public void ProFormaFakturowana()
         {
-            Pomoc.Dokument(okno, 1, "Gamma", DateTime.Today, "Towar", 4, 10, "8");
+            Pomoc.Dokument(okno, 1, "Gamma", DateTime.Today.AddDays(-10), "Towar", 4, 10, "8");
             long pro_id = Convert.ToInt64(Dokument("PRO")["dok_id"]);
+            FunBaza.ExecuteNonQuery("UPDATE infak_dokumenty SET plat_dni = '14', plat_termin = 'po dostawie' WHERE dok_id = ?", pro_id);
             long dok_id = okno.DokumentFakturuj(pro_id);
             DataRow fv = Dokument("FV");
             Assert.Equal(dok_id, Convert.ToInt64(fv["dok_id"]));
             Assert.Equal("2/" + rok, fv["numer"]);
             Assert.Equal("Gamma", fv["kon_nazwa"]);
             Assert.Equal(43.20m, Convert.ToDecimal(fv["brutto"]));
+            // termin opisowy zostaje, data terminu liczona od nowej daty
+            Assert.Equal("po dostawie", fv["plat_termin"]);
+            Assert.Equal(DateTime.Today.AddDays(14), fv["termin"]);
             Assert.Equal(1, FunBaza.ExecuteSelectInt("SELECT COUNT(*) FROM infak_dokumenty_pozycje WHERE dok_id = ?", 0, -1, dok_id));
             Assert.StartsWith("Edycja: FV 2/" + rok, Pomoc.Pole<TabPage>(okno, "tabDok").Text);
         }
@@ -91,6 +95,9 @@ namespace Faktury.Tests
         public void KopiujIWklej()
         {
             DataGridView grid = Pomoc.Pole<DataGridView>(okno, "gridKar");
+            // źródło sprzed tygodnia z terminem 7 dni: kopia płatna 7 dni od dziś
+            FunBaza.ExecuteNonQuery("UPDATE infak_dokumenty SET data = ?, plat_dni = '7', plat_termin = ?, termin = ?", DateTime.Today.AddDays(-8),
+                DateTime.Today.AddDays(-1).ToShortDateString(), DateTime.Today.AddDays(-1));
             grid.Rows[0].Selected = true;
             Pomoc.Zdarzenie(okno, "mnuKarKopiuj_Click");
             Pomoc.Zdarzenie(okno, "mnuKarWklej_Click");
@@ -98,6 +105,8 @@ namespace Faktury.Tests
             DataRow kopia = Dokument("FV");
             Assert.Equal("2/" + rok, kopia["numer"]);
             Assert.Equal("Beta SA", kopia["kon_nazwa"]);
+            Assert.Equal(DateTime.Today.AddDays(7), kopia["termin"]);
+            Assert.Equal(DateTime.Today.AddDays(7).ToShortDateString(), kopia["plat_termin"]);
             Assert.Equal(1, FunBaza.ExecuteSelectInt("SELECT COUNT(*) FROM infak_dokumenty_pozycje WHERE dok_id = ?", 0, -1, kopia["dok_id"]));
         }
     }

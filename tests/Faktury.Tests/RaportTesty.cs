@@ -71,6 +71,28 @@ namespace Faktury.Tests
         }
 
         [Fact]
+        public void Kartoteka2ZWierszemSum()
+        {
+            // wiersz sum nie ma pól, z których wylicza się adres kontrahenta
+            using (karRaport raport = Raport("Kartoteka2"))
+            using (Bitmap obraz = new Bitmap(827, 1169))
+                Assert.Equal(1, Strony(raport, obraz));
+        }
+
+        [Fact]
+        public void ParametrTekstowyZaczynaOdWartosci()
+        {
+            using (karRaport raport = Raport("Adres1"))
+            {
+                DataGridView parametry = Pomoc.Pole<DataGridView>(raport, "gridParametry");
+                foreach (DataGridViewRow wiersz in parametry.Rows)
+                    if (Convert.ToString(wiersz.Cells[0].Value) == "aprzes")
+                        Assert.IsType<DataGridViewTextBoxCell>(wiersz.Cells[2]);
+                Assert.Equal("0,0", FunRapSys.ParametrOdczyt("aprzes", parametry));
+            }
+        }
+
+        [Fact]
         public void TabelaDluzszaNizStronaIdzieNaNastepna()
         {
             for (int i = 2; i <= 80; i++)

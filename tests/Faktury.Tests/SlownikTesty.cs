@@ -73,6 +73,14 @@ namespace Faktury.Tests
             DataGridView grid = Grid("gridKon");
             grid.Rows[0].Cells["nip"].Value = "1112223344";
             Assert.Equal("1112223344", FunBaza.ExecuteSelectStr("SELECT nip FROM slo_kontrahenci WHERE nazwa = ?", "", grid.Rows[0].Cells["nazwa"].Value));
+            // cena z separatorem tysięcy wraca z edytora niezmieniona
+            Pomoc.Pole<TabControl>(okno, "tblSlo").SelectedIndex = 1;
+            DataGridView pro = Grid("gridPro");
+            pro.Rows[0].Cells["cenanet"].Value = 1200m;
+            pro.CurrentCell = pro.Rows[0].Cells["cenanet"];
+            pro.BeginEdit(true);
+            Assert.True(pro.EndEdit());
+            Assert.Equal(1200m, Convert.ToDecimal(FunBaza.ExecuteTable("SELECT cenanet FROM slo_produkty WHERE pro_id = ?", pro.Rows[0].Cells["pro_id"].Value).Rows[0][0]));
         }
 
         [Fact]
