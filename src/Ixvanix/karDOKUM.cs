@@ -1279,23 +1279,24 @@ namespace Ixvanix
             int rok = DateTime.Today.Year;
             long dok_id = NowyId("infak_dokumenty", "dok_id");
             int nr = NrNastepny(rok, symbol, 0);
-            FunBaza.ExecuteNonQuery(DokumentWstaw +
-                "SELECT ?, ?, ?, ?, ?, ?, ?, datasp, opissp, rodzajsp, kon_nazwa, kon_nip, kon_adres, kon_kodpocz, kon_miasto, podstawa, wydane, netto, vat, brutto, 0, " +
-                "plat_forma, plat_dni, plat_termin, termin, uwagi, notatki, wystawil, vat_sposob, kor_id FROM infak_dokumenty WHERE dok_id = ?",
-                dok_id, rok, nr, symbol, nazwa, nr + "/" + rok, DateTime.Today, par_dok_id);
-            FunBaza.ExecuteNonQuery(PozycjaWstaw +
-                "SELECT ?, lp, korekta, nazwa, ilosc, jm, cenanet, cenabr, stawka, netto, vat, brutto FROM infak_dokumenty_pozycje WHERE dok_id = ?", dok_id, par_dok_id);
-            FunBaza.ExecuteNonQuery("INSERT INTO infak_dokumenty_stopka (dok_id, stawka, netto, vat, brutto) SELECT ?, stawka, netto, vat, brutto FROM infak_dokumenty_stopka WHERE dok_id = ?", dok_id, par_dok_id);
             // termin płatności od nowej daty jak w edytorze: data + dni; termin podany tekstem zostaje
-            DataRow platnosc = FunBaza.ExecuteTable("SELECT plat_dni, plat_termin FROM infak_dokumenty WHERE dok_id = ?", dok_id).Rows[0];
+            DataRow platnosc = FunBaza.ExecuteTable("SELECT plat_dni, plat_termin, termin FROM infak_dokumenty WHERE dok_id = ?", par_dok_id).Rows[0];
+            object plat_termin = platnosc["plat_termin"], termin = platnosc["termin"];
             int dni;
             DateTime data;
             bool sa_dni = int.TryParse(platnosc["plat_dni"].ToString(), out dni);
-            DateTime termin = DateTime.Today.AddDays(dni);
-            if (DateTime.TryParse(platnosc["plat_termin"].ToString(), out data))
-                FunBaza.ExecuteNonQuery("UPDATE infak_dokumenty SET plat_termin = ?, termin = ? WHERE dok_id = ?", termin.ToShortDateString(), termin, dok_id);
-            else if (sa_dni)
-                FunBaza.ExecuteNonQuery("UPDATE infak_dokumenty SET termin = ? WHERE dok_id = ?", termin, dok_id);
+            bool jest_data = DateTime.TryParse(plat_termin.ToString(), out data);
+            if (jest_data)
+                plat_termin = DateTime.Today.AddDays(dni).ToShortDateString();
+            if (jest_data || sa_dni)
+                termin = DateTime.Today.AddDays(dni);
+            FunBaza.ExecuteNonQuery(DokumentWstaw +
+                "SELECT ?, ?, ?, ?, ?, ?, ?, datasp, opissp, rodzajsp, kon_nazwa, kon_nip, kon_adres, kon_kodpocz, kon_miasto, podstawa, wydane, netto, vat, brutto, 0, " +
+                "plat_forma, plat_dni, ?, ?, uwagi, notatki, wystawil, vat_sposob, kor_id FROM infak_dokumenty WHERE dok_id = ?",
+                dok_id, rok, nr, symbol, nazwa, nr + "/" + rok, DateTime.Today, plat_termin, termin, par_dok_id);
+            FunBaza.ExecuteNonQuery(PozycjaWstaw +
+                "SELECT ?, lp, korekta, nazwa, ilosc, jm, cenanet, cenabr, stawka, netto, vat, brutto FROM infak_dokumenty_pozycje WHERE dok_id = ?", dok_id, par_dok_id);
+            FunBaza.ExecuteNonQuery("INSERT INTO infak_dokumenty_stopka (dok_id, stawka, netto, vat, brutto) SELECT ?, stawka, netto, vat, brutto FROM infak_dokumenty_stopka WHERE dok_id = ?", dok_id, par_dok_id);
             return dok_id;
         }
 
