@@ -42,6 +42,7 @@ namespace Ixvanix
             cmbznak.DropDownItemClicked += new ToolStripItemClickedEventHandler(cmbznak_DropDownItemClicked);
             mnuBazaZamknij.Click += new EventHandler(butKarZamknij_Click);
             mnuEdycja.DropDownItemClicked += new ToolStripItemClickedEventHandler(mnuEdycja_DropDownItemClicked);
+            gridKar.MouseDown += new MouseEventHandler(gridKar_MouseDown);
             // pod Mono ToolStripTextBox z AutoSize traci szerokość z projektu
             foreach (ToolStripTextBox pole in new ToolStripTextBox[] { txtfiltr, txtfiltrkon, txtfiltrpro, txtfiltrpla })
             {
@@ -276,6 +277,18 @@ namespace Ixvanix
         {
             if (e.RowIndex >= 0)
                 DokumentWczytaj(dok_biezacy, true);
+        }
+
+        // Mono: prawy przycisk przenosi bieżący wiersz i zostawia zaznaczony tylko kliknięty (.NET nie zmienia zaznaczenia),
+        // więc zaznaczenie sprzed kliknięcia w zaznaczony wiersz wraca po obsłudze przycisku
+        private void gridKar_MouseDown(object sender, MouseEventArgs e)
+        {
+            int wiersz = gridKar.HitTest(e.X, e.Y).RowIndex;
+            if (Type.GetType("Mono.Runtime") == null || e.Button != MouseButtons.Right || wiersz < 0 || !gridKar.Rows[wiersz].Selected)
+                return;
+            DataGridViewRow[] wiersze = new DataGridViewRow[gridKar.SelectedRows.Count];
+            gridKar.SelectedRows.CopyTo(wiersze, 0);
+            BeginInvoke((MethodInvoker)delegate { foreach (DataGridViewRow zaznaczony in wiersze) zaznaczony.Selected = true; });
         }
 
         private void gridKar_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)

@@ -125,7 +125,17 @@ namespace System.Data.OleDb
         public override bool IsDBNull(int ordinal) { return rd.IsDBNull(ordinal); }
         public override bool NextResult() { return rd.NextResult(); }
         public override bool Read() { return rd.Read(); }
-        public override DataTable GetSchemaTable() { return rd.GetSchemaTable(); }
+        public override DataTable GetSchemaTable()
+        {
+            // SQLite gives an expression column no declared type, and Mono.Data.Sqlite types it by the
+            // first row's value (Int64 for a whole amount), which DataTable.Load then forces on every row;
+            // such a column is typed object, so that each row keeps the value that SQLite gives
+            DataTable schemat = rd.GetSchemaTable();
+            foreach (DataRow kolumna in schemat.Rows)
+                if (kolumna["DataTypeName"].ToString().Length == 0)
+                    kolumna["DataType"] = typeof(object);
+            return schemat;
+        }
         public override void Close() { rd.Close(); }
     }
 }

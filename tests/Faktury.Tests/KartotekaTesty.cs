@@ -18,7 +18,8 @@ namespace Faktury.Tests
             Pomoc.Dokument(okno, 0, "Alfa sp. z o.o.", new DateTime(rok - 1, 6, 1), "Usługa", 1, 100, "23");
             Pomoc.Dokument(okno, 0, "Beta SA", new DateTime(rok, 1, 10), "Towar", 2, 50, "23");
             Pomoc.Dokument(okno, 0, "Gamma Alfa", new DateTime(rok, 2, 20), "Towar", 1, 10, "8");
-            Pomoc.Dokument(okno, 1, "Alfa sp. z o.o.", new DateTime(rok, 3, 5), "Usługa", 3, 20, "23");
+            // na górze listy kwota bez groszy
+            Pomoc.Dokument(okno, 1, "Alfa sp. z o.o.", new DateTime(rok, 3, 5), "Usługa", 1, 100, "0");
             Pomoc.Pole<ToolStripComboBox>(okno, "cmbrejestr").SelectedItem = rok.ToString();
         }
 
@@ -86,6 +87,8 @@ namespace Faktury.Tests
             Assert.Contains("Netto: " + 110m.ToString("N2"), suma);
             Assert.Contains("VAT: " + 23.80m.ToString("N2"), suma);
             Assert.Contains("Brutto: " + 133.80m.ToString("N2"), suma);
+            Assert.Contains("Do zapłaty: " + 133.80m.ToString("N2"), suma);
+            Assert.Equal(10.80m, Convert.ToDecimal(grid.Rows[1].Cells["dozaplaty"].Value));
         }
     }
 }
