@@ -495,7 +495,12 @@ namespace Ixvanix
         {
             foreach (Control kontrolka in new Control[] { txtnumer, txtdatasp, cmbopissp, cmbrodzajsp, txtkon_nazwa, txtkon_nip, txtkon_adres, txtkon_kodpocz, txtkon_miasto,
                      txtpodstawa, txtwydane, txtuwagi, txtnotatki, txtwystawil, cmbplat_forma, cmbplat_dni, cmbplat_termin, txtzaplacono })
+            {
                 kontrolka.Text = "";
+                // Mono: pusty Text zostawia listę na wybranej pozycji (.NET ją zeruje), a ponowny wybór tej pozycji nic nie robi
+                if (kontrolka is ComboBox)
+                    ((ComboBox)kontrolka).SelectedIndex = -1;
+            }
             cbdatasp.Checked = false;
             cbrodzajsp.Checked = false;
             cbzaplacono.Checked = false;

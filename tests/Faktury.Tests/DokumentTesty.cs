@@ -123,6 +123,19 @@ namespace Faktury.Tests
         }
 
         [Fact]
+        public void TerminDataWybranyWKolejnymNowymDokumencie()
+        {
+            ComboBox termin = Pomoc.Pole<ComboBox>(okno, "cmbplat_termin");
+            for (int i = 0; i < 2; i++)
+            {
+                Pomoc.Zdarzenie(okno, "butKarNowy_Click");
+                Pomoc.Pole<ComboBox>(okno, "cmbplat_dni").SelectedItem = "7";
+                termin.SelectedItem = "[data]";
+                Assert.Equal(Pomoc.Pole<DateTimePicker>(okno, "txtdata").Value.Date.AddDays(7).ToShortDateString(), termin.Text);
+            }
+        }
+
+        [Fact]
         public void KwotaZSeparatoremTysiecyWracaZEdytora()
         {
             // edytor zaczyna od sformatowanej kwoty ("1 500,00"): komórkę da się opuścić bez zmiany i zmienić
