@@ -129,12 +129,13 @@ namespace Ixvanix
 
         private void butDrukuj_Click(object sender, EventArgs e)
         {
+            // Mono: PrintPreviewControl zostawia w dokumencie swój kontroler podglądu (.NET przywraca
+            // poprzedni), a PrintDialog nakłada na niego własny; druk idzie przez zwykły kontroler,
+            // potem podgląd dostaje z powrotem swój sprzed okna druku
+            PrintController podglad = drukDokument.PrintController;
             using (PrintDialog okno = new PrintDialog { Document = drukDokument, UseEXDialog = true })
                 if (okno.ShowDialog(this) == DialogResult.OK)
                 {
-                    // Mono: PrintPreviewControl zostawia w dokumencie swój kontroler podglądu (.NET przywraca
-                    // poprzedni); druk idzie przez zwykły kontroler, potem podgląd dostaje swój z powrotem
-                    PrintController podglad = drukDokument.PrintController;
                     if (Type.GetType("Mono.Runtime") != null)
                         drukDokument.PrintController = new StandardPrintController();
                     drukDokument.Print();
