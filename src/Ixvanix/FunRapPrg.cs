@@ -421,8 +421,10 @@ static public class FunRapPrg
           string par_nazwa = rd["kon_nazwa"].ToString();
           string par_ulica = rd["kon_adres"].ToString();
           string par_miasto = rd["kon_kodpocz"].ToString() + " " + rd["kon_miasto"].ToString();
+          rd.Close();
           return RaportAdres(par_szablon, par_strona, grid, e, gfx, parrap, pardruk, par_nazwa, par_ulica, par_miasto);
         }
+        rd.Close();
       }
     }
     // Returns the negated continuation flag. It is true only when some step reported that it could
@@ -906,6 +908,7 @@ static public class FunRapPrg
       }
 
     }
+    rd.Close();
     return !dalej;
   }
 
@@ -1128,6 +1131,7 @@ static public class FunRapPrg
             }
           }
         }
+        rd.Close();
       }
       dalej = DrukujElement("podpis", "", grid, e, gfx, dalej, ref wsp_tab);
     }
@@ -1148,8 +1152,10 @@ static public class FunRapPrg
           string par_nazwa = rd["nazwa"].ToString();
           string par_ulica = rd["ulica"].ToString();
           string par_miasto = rd["kodpocz"].ToString() + " " + rd["miejscowosc"].ToString();
+          rd.Close();
           return RaportAdres(par_szablon, par_strona, grid, e, gfx, parrap, pardruk, par_nazwa, par_ulica, par_miasto);
         }
+        rd.Close();
       }
     }
     return !dalej;

@@ -1997,7 +1997,7 @@ namespace Ixvanix
                 // and txtdata.Width 90 give 100 + 90 + 5 = 195.
                 cmbopissp.Width = txtnumer.Left / 3 + txtdata.Width + 5;
                 cmbopissp.Left = txtdata.Left + txtdata.Width - cmbopissp.Width - 5;
-                cmbrodzajsp.Width = cmbopissp.Left - 5;
+                cmbrodzajsp.Width = cmbopissp.Left - cmbrodzajsp.Left - 5;
             }
             // Runs after the branches, so labels follow the new field positions, 3 px to their
             // left.

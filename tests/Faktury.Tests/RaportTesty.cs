@@ -68,6 +68,12 @@ namespace Faktury.Tests
                 parametry.Rows[0].Cells[2].Value = "Oryginał + Kopia";
                 Assert.Equal(2, raport.ZapiszPdf(pdf));
             }
+            // drugie stanowisko zapisuje w tej samej bazie: wydruk nie trzyma jej zablokowanej
+            using (var baza = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + FunBaza.PlikBazy + ";Default Timeout=1"))
+            {
+                baza.Open();
+                Assert.Equal(1, new Mono.Data.Sqlite.SqliteCommand("UPDATE infak_dokumenty SET uwagi = 'x'", baza).ExecuteNonQuery());
+            }
         }
 
         [Fact]
